@@ -1,0 +1,36 @@
+using Inventec.Common.Logging;
+using Inventec.Core;
+using System;
+
+namespace RALNONO.MANAGER.Core.RalnonoOtp.OtpRequired
+{
+    class RalnonoOtpOtpRequiredBehaviorFactory
+    {
+        internal static IRalnonoOtpOtpRequired MakeIRalnonoOtpOtpRequired(Inventec.Core.CommonParam param, object data)
+        {
+            IRalnonoOtpOtpRequired result = null;
+            try
+            {
+                if (data.GetType() == typeof(RALNONO.SDO.OtpRequiredSDO))
+                {
+                    result = new RalnonoOtpOtpRequiredBehaviorEv(param, (RALNONO.SDO.OtpRequiredSDO)data);
+                }
+
+                if (result == null) throw new NullReferenceException();
+            }
+            catch (NullReferenceException ex)
+            {
+                RALNONO.MANAGER.Base.BugUtil.SetBugCode(param, LibraryBug.Bug.Enum.BehaviorFactory);
+                LogSystem.Error("Factory khong khoi tao duoc doi tuong." + (data != null ? data.GetType().ToString() : "null") + LogUtil.TraceData(LogUtil.GetMemberName(() => data), data), ex);
+                result = null;
+            }
+            catch (Exception ex)
+            {
+                LogSystem.Error(ex);
+                result = null;
+            }
+            return result;
+        }
+
+    }
+}

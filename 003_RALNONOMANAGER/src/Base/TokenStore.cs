@@ -1,11 +1,9 @@
 using System;
 
-using AutoMapper;
 
 using Inventec.Core;
 using Inventec.Common.Logging;
 using Inventec.Common.Repository;
-using Inventec.Token.Core;
 using Inventec.Backend.MANAGER;
 
 using RALNONO.EFMODEL.DataModels;

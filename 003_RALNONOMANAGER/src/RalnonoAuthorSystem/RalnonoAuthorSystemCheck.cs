@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Renvelio.Common.Logging;
+using Inventec.Common.Logging;
 using RALNONO.MANAGER.Base;
 
 namespace RALNONO.MANAGER.RalnonoAuthorSystem
@@ -19,7 +19,7 @@ namespace RALNONO.MANAGER.RalnonoAuthorSystem
 
         }
 
-        internal RalnonoAuthorSystemCheck(Renvelio.Core.CommonParam paramCheck)
+        internal RalnonoAuthorSystemCheck(Inventec.Core.CommonParam paramCheck)
             : base(paramCheck)
         {
 
@@ -38,12 +38,12 @@ namespace RALNONO.MANAGER.RalnonoAuthorSystem
             catch (ArgumentNullException ex)
             {
                 RALNONO.MANAGER.Base.BugUtil.SetBugCode(param, RALNONO.LibraryBug.Bug.Enum.PARAM);
-                Renvelio.Common.Logging.LogSystem.Warn(ex);
+                Inventec.Common.Logging.LogSystem.Warn(ex);
                 valid = false;
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 valid = false;
                 param.HasException = true;
             }
@@ -61,13 +61,13 @@ namespace RALNONO.MANAGER.RalnonoAuthorSystem
                 if (raw == null)
                 {
                     RALNONO.MANAGER.Base.BugUtil.SetBugCode(param, RALNONO.LibraryBug.Bug.Enum.NOT_FOUND);
-                    this.Logging("Id invalid." + LogUtil.TraceData(LogUtil.GetMemberName(() => id), id), Renvelio.Core.EntityBase.LogType.E);
+                    this.Logging("Id invalid." + LogUtil.TraceData(LogUtil.GetMemberName(() => id), id), Inventec.Core.EntityBase.LogType.Error);
                     valid = false;
                 }
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 valid = false;
                 param.HasException = true;
             }
@@ -87,13 +87,13 @@ namespace RALNONO.MANAGER.RalnonoAuthorSystem
                 if (data == null)
                 {
                     RALNONO.MANAGER.Base.BugUtil.SetBugCode(param, RALNONO.LibraryBug.Bug.Enum.NOT_FOUND);
-                    this.Logging("Id invalid." + LogUtil.TraceData(LogUtil.GetMemberName(() => id), id), Renvelio.Core.EntityBase.LogType.E);
+                    this.Logging("Id invalid." + LogUtil.TraceData(LogUtil.GetMemberName(() => id), id), Inventec.Core.EntityBase.LogType.Error);
                     valid = false;
                 }
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 valid = false;
                 param.HasException = true;
             }
@@ -116,14 +116,14 @@ namespace RALNONO.MANAGER.RalnonoAuthorSystem
                     if (listData == null || listId.Count != listData.Count)
                     {
                         RALNONO.MANAGER.Base.BugUtil.SetBugCode(param, RALNONO.LibraryBug.Bug.Enum.NOT_FOUND);
-                        this.Logging("ListId invalid." + LogUtil.TraceData(LogUtil.GetMemberName(() => listData), listData) + LogUtil.TraceData(LogUtil.GetMemberName(() => listId), listId), Renvelio.Core.EntityBase.LogType.E);
+                        this.Logging("ListId invalid." + LogUtil.TraceData(LogUtil.GetMemberName(() => listData), listData) + LogUtil.TraceData(LogUtil.GetMemberName(() => listId), listId), Inventec.Core.EntityBase.LogType.Error);
                         valid = false;
                     }
                 }
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 valid = false;
                 param.HasException = true;
             }
@@ -143,7 +143,7 @@ namespace RALNONO.MANAGER.RalnonoAuthorSystem
                     if (listData == null || listId.Count != listData.Count)
                     {
                         RALNONO.MANAGER.Base.BugUtil.SetBugCode(param, RALNONO.LibraryBug.Bug.Enum.NOT_FOUND);
-                        this.Logging("ListId invalid." + LogUtil.TraceData(LogUtil.GetMemberName(() => listData), listData) + LogUtil.TraceData(LogUtil.GetMemberName(() => listId), listId), Renvelio.Core.EntityBase.LogType.E);
+                        this.Logging("ListId invalid." + LogUtil.TraceData(LogUtil.GetMemberName(() => listData), listData) + LogUtil.TraceData(LogUtil.GetMemberName(() => listId), listId), Inventec.Core.EntityBase.LogType.Error);
                         valid = false;
                     }
                     else
@@ -156,7 +156,7 @@ namespace RALNONO.MANAGER.RalnonoAuthorSystem
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 valid = false;
                 param.HasException = true;
             }
@@ -180,7 +180,7 @@ namespace RALNONO.MANAGER.RalnonoAuthorSystem
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 result = false;
                 param.HasException = true;
             }
@@ -200,7 +200,7 @@ namespace RALNONO.MANAGER.RalnonoAuthorSystem
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 result = false;
                 param.HasException = true;
             }
@@ -241,7 +241,7 @@ namespace RALNONO.MANAGER.RalnonoAuthorSystem
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 result = false;
                 param.HasException = true;
             }
@@ -276,7 +276,7 @@ namespace RALNONO.MANAGER.RalnonoAuthorSystem
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 result = false;
                 param.HasException = true;
             }
@@ -292,7 +292,7 @@ namespace RALNONO.MANAGER.RalnonoAuthorSystem
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 valid = false;
                 param.HasException = true;
             }
@@ -316,7 +316,7 @@ namespace RALNONO.MANAGER.RalnonoAuthorSystem
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 valid = false;
                 param.HasException = true;
             }

@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Renvelio.Common.Logging;
-using Renvelio.Common.Repository;
+using Inventec.Common.Logging;
+using Inventec.Common.Repository;
 using RALNONO.LibraryMessage;
 using RALNONO.Filter;
 using RALNONO.MANAGER.Base;
@@ -17,7 +17,7 @@ namespace RALNONO.MANAGER.RalnonoAuthorSystem
 
         }
 
-        internal RalnonoAuthorSystemDelete(Renvelio.Core.CommonParam paramDelete)
+        internal RalnonoAuthorSystemDelete(Inventec.Core.CommonParam paramDelete)
             : base(paramDelete)
         {
 
@@ -49,7 +49,7 @@ namespace RALNONO.MANAGER.RalnonoAuthorSystem
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 param.HasException = true;
                 result = false;
             }
@@ -78,7 +78,7 @@ namespace RALNONO.MANAGER.RalnonoAuthorSystem
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 param.HasException = true;
                 result = false;
             }

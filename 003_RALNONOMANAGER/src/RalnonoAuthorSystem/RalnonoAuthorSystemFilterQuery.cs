@@ -1,4 +1,4 @@
-using Renvelio.Common.Logging;
+using Inventec.Common.Logging;
 using System;
 using System.Collections.Generic;
 

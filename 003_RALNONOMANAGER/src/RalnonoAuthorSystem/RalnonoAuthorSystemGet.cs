@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Renvelio.Common.Logging;
+using Inventec.Common.Logging;
 using RALNONO.MANAGER.Base;
 
 namespace RALNONO.MANAGER.RalnonoAuthorSystem
@@ -18,7 +18,7 @@ namespace RALNONO.MANAGER.RalnonoAuthorSystem
 
         }
 
-        internal RalnonoAuthorSystemGet(Renvelio.Core.CommonParam paramGet)
+        internal RalnonoAuthorSystemGet(Inventec.Core.CommonParam paramGet)
             : base(paramGet)
         {
 
@@ -35,7 +35,7 @@ namespace RALNONO.MANAGER.RalnonoAuthorSystem
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 param.HasException = true;
                 return null;
             }
@@ -49,7 +49,7 @@ namespace RALNONO.MANAGER.RalnonoAuthorSystem
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 param.HasException = true;
                 return null;
             }
@@ -63,7 +63,7 @@ namespace RALNONO.MANAGER.RalnonoAuthorSystem
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 param.HasException = true;
                 return null;
             }
@@ -77,7 +77,7 @@ namespace RALNONO.MANAGER.RalnonoAuthorSystem
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 param.HasException = true;
                 return null;
             }
@@ -91,7 +91,7 @@ namespace RALNONO.MANAGER.RalnonoAuthorSystem
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 param.HasException = true;
                 return null;
             }

@@ -1,5 +1,5 @@
 using System;
-using Renvelio.Common.Logging;
+using Inventec.Common.Logging;
 using RALNONO.MANAGER.Base;
 
 namespace RALNONO.MANAGER.RalnonoAuthorSystem
@@ -15,7 +15,7 @@ namespace RALNONO.MANAGER.RalnonoAuthorSystem
 
         }
 
-        internal RalnonoAuthorSystemLock(Renvelio.Core.CommonParam paramLock)
+        internal RalnonoAuthorSystemLock(Inventec.Core.CommonParam paramLock)
             : base(paramLock)
         {
 
@@ -49,7 +49,7 @@ namespace RALNONO.MANAGER.RalnonoAuthorSystem
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 param.HasException = true;
                 result = false;
             }
@@ -80,7 +80,7 @@ namespace RALNONO.MANAGER.RalnonoAuthorSystem
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 param.HasException = true;
                 result = false;
             }
@@ -121,7 +121,7 @@ namespace RALNONO.MANAGER.RalnonoAuthorSystem
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 param.HasException = true;
                 result = false;
             }

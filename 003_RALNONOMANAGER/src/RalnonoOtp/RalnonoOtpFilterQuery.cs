@@ -1,7 +1,6 @@
 using RALNONO.Filter;
 using System;
 using RALNONO.EFMODEL.DataModels;
-using RALNONO.DAO.EFCore;
 using System.Collections.Generic;
 using System.Linq.Expressions;
 using RALNONO.DAO.Base;

@@ -1,5 +1,5 @@
 using RALNONO.EFMODEL.DataModels;
-using Renvelio.Common.Logging;
+using Inventec.Common.Logging;
 using System;
 using System.Collections.Generic;
 using System.Data.Entity.Validation;
@@ -11,7 +11,7 @@ namespace RALNONO.DAO.RalnonoApplicationRole
     /// Data access that removes application-role records, either one by id or as a batch that is
     /// checked before anything is deleted.
     /// </summary>
-    internal class RalnonoApplicationRoleDelete : Renvelio.Core.EntityBase
+    internal class RalnonoApplicationRoleDelete : Inventec.Core.EntityBase
     {
         private RALNONO.DAO.Base.BridgeDAO<RALNONO_APPLICATION_ROLE> bridgeDAO;
         public RalnonoApplicationRoleDelete()
@@ -59,7 +59,7 @@ namespace RALNONO.DAO.RalnonoApplicationRole
                     // offending records.
                     if (listIdNotFound.Count > 0)
                     {
-                        Logging("Danh sach du lieu can delete co ton tai id <= 0." + Renvelio.Common.Logging.LogUtil.TraceData(Renvelio.Common.Logging.LogUtil.GetMemberName(() => listIdNotFound), listIdNotFound), Renvelio.Core.EntityBase.LogType.W);
+                        Logging("Danh sach du lieu can delete co ton tai id <= 0." + Inventec.Common.Logging.LogUtil.TraceData(Inventec.Common.Logging.LogUtil.GetMemberName(() => listIdNotFound), listIdNotFound), Inventec.Core.EntityBase.LogType.Warn);
                         return result;
                     }
 
@@ -77,22 +77,22 @@ namespace RALNONO.DAO.RalnonoApplicationRole
                         }
                         else
                         {
-                            Logging("Danh sach du lieu truy van duoc de delete null hoac so luong khong bang danh sach dau vao (listRaw.Count <> listData.Count)." + LogUtil.TraceData(LogUtil.GetMemberName(() => listData), listData) + LogUtil.TraceData(LogUtil.GetMemberName(() => listRaw), listRaw), Renvelio.Core.EntityBase.LogType.W);
+                            Logging("Danh sach du lieu truy van duoc de delete null hoac so luong khong bang danh sach dau vao (listRaw.Count <> listData.Count)." + LogUtil.TraceData(LogUtil.GetMemberName(() => listData), listData) + LogUtil.TraceData(LogUtil.GetMemberName(() => listRaw), listRaw), Inventec.Core.EntityBase.LogType.Warn);
                         }
                     }
                 }
             }
             catch (DbEntityValidationException dbEx)
             {
-                Logging(LogUtil.TraceDbException(dbEx), Renvelio.Core.EntityBase.LogType.E);
-                Logging(LogUtil.TraceData(LogUtil.GetMemberName(() => listData), listData), Renvelio.Core.EntityBase.LogType.E);
-                Renvelio.Common.Logging.LogSystem.Error(dbEx);
+                Logging(LogUtil.TraceDbException(dbEx), Inventec.Core.EntityBase.LogType.Error);
+                Logging(LogUtil.TraceData(LogUtil.GetMemberName(() => listData), listData), Inventec.Core.EntityBase.LogType.Error);
+                Inventec.Common.Logging.LogSystem.Error(dbEx);
                 result = false;
             }
             catch (Exception ex)
             {
-                Logging(LogUtil.TraceData(LogUtil.GetMemberName(() => listData), listData), Renvelio.Core.EntityBase.LogType.E);
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Logging(LogUtil.TraceData(LogUtil.GetMemberName(() => listData), listData), Inventec.Core.EntityBase.LogType.Error);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 result = false;
             }
             return result;

@@ -1,5 +1,5 @@
 using RALNONO.EFMODEL.DataModels;
-using Renvelio.Common.Logging;
+using Inventec.Common.Logging;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -10,14 +10,14 @@ namespace RALNONO.DAO.RalnonoApplicationRole
     /// Reads application-role rows and their joined view. Failures are logged and turn into an
     /// empty list or null, never an exception.
     /// </summary>
-    internal class RalnonoApplicationRoleGet : Renvelio.Core.EntityBase
+    internal class RalnonoApplicationRoleGet : Inventec.Core.EntityBase
     {
         /// <summary>
         /// Returns rows that match every expression in search, optionally ordered and paged. A null
         /// param returns an empty list. A null search throws inside the try and also yields an
         /// empty list.
         /// </summary>
-        public List<RALNONO.EFMODEL.DataModels.RALNONO_APPLICATION_ROLE> Get(RALNONO.DAO.StagingObject.RalnonoApplicationRoleSO search, Renvelio.Core.CommonParam param)
+        public List<RALNONO.EFMODEL.DataModels.RALNONO_APPLICATION_ROLE> Get(RALNONO.DAO.StagingObject.RalnonoApplicationRoleSO search, Inventec.Core.CommonParam param)
         {
             List<RALNONO.EFMODEL.DataModels.RALNONO_APPLICATION_ROLE> result = new List<RALNONO_APPLICATION_ROLE>();
             try
@@ -81,8 +81,8 @@ namespace RALNONO.DAO.RalnonoApplicationRole
             }
             catch (Exception ex)
             {
-                Logging(LogUtil.TraceData(LogUtil.GetMemberName(() => search), search) + LogUtil.TraceData(LogUtil.GetMemberName(() => param), param), Renvelio.Core.EntityBase.LogType.E);
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Logging(LogUtil.TraceData(LogUtil.GetMemberName(() => search), search) + LogUtil.TraceData(LogUtil.GetMemberName(() => param), param), Inventec.Core.EntityBase.LogType.Error);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 // Partial results are dropped, so a failure always looks like an empty result to
                 // the caller.
                 result.Clear();
@@ -120,8 +120,8 @@ namespace RALNONO.DAO.RalnonoApplicationRole
             }
             catch (Exception ex)
             {
-                Logging(LogUtil.TraceData(LogUtil.GetMemberName(() => id), id) + LogUtil.TraceData(LogUtil.GetMemberName(() => search), search), Renvelio.Core.EntityBase.LogType.E);
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Logging(LogUtil.TraceData(LogUtil.GetMemberName(() => id), id) + LogUtil.TraceData(LogUtil.GetMemberName(() => search), search), Inventec.Core.EntityBase.LogType.Error);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 result = null;
             }
             return result;
@@ -131,7 +131,7 @@ namespace RALNONO.DAO.RalnonoApplicationRole
         /// Same rules as Get, but runs against the joined view using the view expression list. The
         /// paging and count rules are identical.
         /// </summary>
-        public List<RALNONO.EFMODEL.DataModels.V_RALNONO_APPLICATION_ROLE> GetView(RALNONO.DAO.StagingObject.RalnonoApplicationRoleSO search, Renvelio.Core.CommonParam param)
+        public List<RALNONO.EFMODEL.DataModels.V_RALNONO_APPLICATION_ROLE> GetView(RALNONO.DAO.StagingObject.RalnonoApplicationRoleSO search, Inventec.Core.CommonParam param)
         {
             List<RALNONO.EFMODEL.DataModels.V_RALNONO_APPLICATION_ROLE> result = new List<V_RALNONO_APPLICATION_ROLE>();
             try
@@ -183,8 +183,8 @@ namespace RALNONO.DAO.RalnonoApplicationRole
             }
             catch (Exception ex)
             {
-                Logging(LogUtil.TraceData(LogUtil.GetMemberName(() => search), search) + LogUtil.TraceData(LogUtil.GetMemberName(() => param), param), Renvelio.Core.EntityBase.LogType.E);
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Logging(LogUtil.TraceData(LogUtil.GetMemberName(() => search), search) + LogUtil.TraceData(LogUtil.GetMemberName(() => param), param), Inventec.Core.EntityBase.LogType.Error);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 result.Clear();
             }
             return result;
@@ -219,8 +219,8 @@ namespace RALNONO.DAO.RalnonoApplicationRole
             }
             catch (Exception ex)
             {
-                Logging(LogUtil.TraceData(LogUtil.GetMemberName(() => id), id) + LogUtil.TraceData(LogUtil.GetMemberName(() => search), search), Renvelio.Core.EntityBase.LogType.E);
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Logging(LogUtil.TraceData(LogUtil.GetMemberName(() => id), id) + LogUtil.TraceData(LogUtil.GetMemberName(() => search), search), Inventec.Core.EntityBase.LogType.Error);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 result = null;
             }
             return result;

@@ -1,7 +1,6 @@
 using RALNONO.DAO.Base;
 using Inventec.Common.Logging;
 using Inventec.Core;
-using Inventec.Core.ConvertUtil;
 using System;
 using System.Collections.Generic;
 using System.Data.Entity;

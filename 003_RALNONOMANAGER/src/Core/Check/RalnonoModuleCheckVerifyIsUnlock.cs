@@ -12,7 +12,7 @@ namespace RALNONO.MANAGER.Core.Check
         /// Loads the module by id and passes it to Check, so a missing row fails with DataNotFound
         /// and a row whose IS_ACTIVE is not 1 fails with DataLocked.
         /// </summary>
-        internal static bool Verify(Renvelio.Core.CommonParam param, long id)
+        internal static bool Verify(Inventec.Core.CommonParam param, long id)
         {
             bool result = true;
             try
@@ -24,7 +24,7 @@ namespace RALNONO.MANAGER.Core.Check
             {
                 // Any exception from the load is logged, reported through param.HasException
                 // rather than a bug code, and turns the result into false instead of propagating.
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 result = false;
                 param.HasException = true;
             }
@@ -36,7 +36,7 @@ namespace RALNONO.MANAGER.Core.Check
         /// caller can reuse it without a second load; raw is set even when the check fails, and may
         /// be null.
         /// </summary>
-        internal static bool Verify(Renvelio.Core.CommonParam param, long id, ref RALNONO.EFMODEL.DataModels.RALNONO_MODULE raw)
+        internal static bool Verify(Inventec.Core.CommonParam param, long id, ref RALNONO.EFMODEL.DataModels.RALNONO_MODULE raw)
         {
             bool result = true;
             try
@@ -46,14 +46,14 @@ namespace RALNONO.MANAGER.Core.Check
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 result = false;
                 param.HasException = true;
             }
             return result;
         }
 
-        internal static bool Verify(Renvelio.Core.CommonParam param, RALNONO.EFMODEL.DataModels.RALNONO_MODULE data)
+        internal static bool Verify(Inventec.Core.CommonParam param, RALNONO.EFMODEL.DataModels.RALNONO_MODULE data)
         {
             bool result = true;
             try
@@ -62,7 +62,7 @@ namespace RALNONO.MANAGER.Core.Check
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 result = false;
                 param.HasException = true;
             }
@@ -73,7 +73,7 @@ namespace RALNONO.MANAGER.Core.Check
         /// A null or empty id list returns true with nothing checked, and ids with no matching row
         /// are simply absent from the result, so they never fail this check.
         /// </summary>
-        internal static bool Verify(Renvelio.Core.CommonParam param, List<long> ids)
+        internal static bool Verify(Inventec.Core.CommonParam param, List<long> ids)
         {
             bool result = true;
             try
@@ -97,7 +97,7 @@ namespace RALNONO.MANAGER.Core.Check
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 result = false;
                 param.HasException = true;
             }
@@ -108,7 +108,7 @@ namespace RALNONO.MANAGER.Core.Check
         /// A null or empty list counts as valid; for a non-empty list the first failing item stops
         /// further checks.
         /// </summary>
-        internal static bool Verify(Renvelio.Core.CommonParam param, List<RALNONO.EFMODEL.DataModels.RALNONO_MODULE> datas)
+        internal static bool Verify(Inventec.Core.CommonParam param, List<RALNONO.EFMODEL.DataModels.RALNONO_MODULE> datas)
         {
             bool result = true;
             try
@@ -123,14 +123,14 @@ namespace RALNONO.MANAGER.Core.Check
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 result = false;
                 param.HasException = true;
             }
             return result;
         }
 
-        private static bool Check(Renvelio.Core.CommonParam param, RALNONO.EFMODEL.DataModels.RALNONO_MODULE raw)
+        private static bool Check(Inventec.Core.CommonParam param, RALNONO.EFMODEL.DataModels.RALNONO_MODULE raw)
         {
             bool result = true;
             if (raw == null)

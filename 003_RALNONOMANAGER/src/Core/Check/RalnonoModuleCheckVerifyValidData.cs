@@ -12,7 +12,7 @@ namespace RALNONO.MANAGER.Core.Check
         /// Required fields are MODULE_NAME, which must not be null or empty, and APPLICATION_ID,
         /// which must not be 0; the first missing one stops the check.
         /// </summary>
-        internal static bool Verify(Renvelio.Core.CommonParam param, RALNONO.EFMODEL.DataModels.RALNONO_MODULE data)
+        internal static bool Verify(Inventec.Core.CommonParam param, RALNONO.EFMODEL.DataModels.RALNONO_MODULE data)
         {
             bool result = true;
             try
@@ -27,12 +27,12 @@ namespace RALNONO.MANAGER.Core.Check
             catch (ArgumentNullException ex)
             {
                 RALNONO.MANAGER.Base.BugUtil.SetBugCode(param, LibraryBug.Bug.Enum.Common__InvalidData);
-                Renvelio.Common.Logging.LogSystem.Warn(ex);
+                Inventec.Common.Logging.LogSystem.Warn(ex);
                 result = false;
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 result = false;
                 param.HasException = true;
             }
@@ -43,7 +43,7 @@ namespace RALNONO.MANAGER.Core.Check
         /// A null list is invalid, but an empty list passes; one bad item fails the whole list with
         /// a single InvalidData code.
         /// </summary>
-        internal static bool Verify(Renvelio.Core.CommonParam param, List<RALNONO.EFMODEL.DataModels.RALNONO_MODULE> datas)
+        internal static bool Verify(Inventec.Core.CommonParam param, List<RALNONO.EFMODEL.DataModels.RALNONO_MODULE> datas)
         {
             bool result = true;
             try
@@ -61,12 +61,12 @@ namespace RALNONO.MANAGER.Core.Check
             catch (ArgumentNullException ex)
             {
                 RALNONO.MANAGER.Base.BugUtil.SetBugCode(param, LibraryBug.Bug.Enum.Common__InvalidData);
-                Renvelio.Common.Logging.LogSystem.Warn(ex);
+                Inventec.Common.Logging.LogSystem.Warn(ex);
                 result = false;
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 result = false;
                 param.HasException = true;
             }

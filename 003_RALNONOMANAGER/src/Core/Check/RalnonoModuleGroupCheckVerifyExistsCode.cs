@@ -11,7 +11,7 @@ namespace RALNONO.MANAGER.Core.Check
         /// Fails with CodeExists when the DAO reports the code already in use; id is passed so that
         /// an update can be told apart from a new record.
         /// </summary>
-        internal static bool Verify(Renvelio.Core.CommonParam param, string code, long? id)
+        internal static bool Verify(Inventec.Core.CommonParam param, string code, long? id)
         {
             bool result = true;
             try
@@ -26,7 +26,7 @@ namespace RALNONO.MANAGER.Core.Check
             {
                 // A DAO failure also returns false, so the caller cannot tell a duplicate from an
                 // error without checking param.HasException.
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 result = false;
                 param.HasException = true;
             }

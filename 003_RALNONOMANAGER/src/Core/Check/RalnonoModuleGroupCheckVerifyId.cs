@@ -10,7 +10,7 @@ namespace RALNONO.MANAGER.Core.Check
         /// <summary>
         /// Checks existence only; a locked row with IS_ACTIVE other than 1 still passes here.
         /// </summary>
-        internal static bool Verify(Renvelio.Core.CommonParam param, long id)
+        internal static bool Verify(Inventec.Core.CommonParam param, long id)
         {
             bool result = true;
             try
@@ -24,7 +24,7 @@ namespace RALNONO.MANAGER.Core.Check
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 result = false;
                 param.HasException = true;
             }
@@ -35,7 +35,7 @@ namespace RALNONO.MANAGER.Core.Check
         /// The loaded row is returned through raw even when it is null, so callers should test the
         /// result before using raw.
         /// </summary>
-        internal static bool Verify(Renvelio.Core.CommonParam param, long id, ref RALNONO.EFMODEL.DataModels.RALNONO_MODULE_GROUP raw)
+        internal static bool Verify(Inventec.Core.CommonParam param, long id, ref RALNONO.EFMODEL.DataModels.RALNONO_MODULE_GROUP raw)
         {
             bool result = true;
             try
@@ -49,7 +49,7 @@ namespace RALNONO.MANAGER.Core.Check
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 result = false;
                 param.HasException = true;
             }

@@ -12,7 +12,7 @@ namespace RALNONO.MANAGER.Core.Check
         /// Loads the module group by id and fails with DataNotFound if it is missing, or DataLocked
         /// if IS_ACTIVE is not 1.
         /// </summary>
-        internal static bool Verify(Renvelio.Core.CommonParam param, long id)
+        internal static bool Verify(Inventec.Core.CommonParam param, long id)
         {
             bool result = true;
             try
@@ -22,7 +22,7 @@ namespace RALNONO.MANAGER.Core.Check
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 result = false;
                 param.HasException = true;
             }
@@ -33,7 +33,7 @@ namespace RALNONO.MANAGER.Core.Check
         /// Same as the id overload, but returns the loaded row through raw for reuse; raw may be
         /// null when the result is false.
         /// </summary>
-        internal static bool Verify(Renvelio.Core.CommonParam param, long id, ref RALNONO.EFMODEL.DataModels.RALNONO_MODULE_GROUP raw)
+        internal static bool Verify(Inventec.Core.CommonParam param, long id, ref RALNONO.EFMODEL.DataModels.RALNONO_MODULE_GROUP raw)
         {
             bool result = true;
             try
@@ -43,7 +43,7 @@ namespace RALNONO.MANAGER.Core.Check
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 result = false;
                 param.HasException = true;
             }
@@ -54,7 +54,7 @@ namespace RALNONO.MANAGER.Core.Check
         /// Checks a record the caller already holds, with no database read, so it reflects
         /// IS_ACTIVE as loaded.
         /// </summary>
-        internal static bool Verify(Renvelio.Core.CommonParam param, RALNONO.EFMODEL.DataModels.RALNONO_MODULE_GROUP data)
+        internal static bool Verify(Inventec.Core.CommonParam param, RALNONO.EFMODEL.DataModels.RALNONO_MODULE_GROUP data)
         {
             bool result = true;
             try
@@ -63,7 +63,7 @@ namespace RALNONO.MANAGER.Core.Check
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 result = false;
                 param.HasException = true;
             }
@@ -74,7 +74,7 @@ namespace RALNONO.MANAGER.Core.Check
         /// A null or empty id list passes, and ids with no matching row are skipped rather than
         /// reported as missing.
         /// </summary>
-        internal static bool Verify(Renvelio.Core.CommonParam param, List<long> ids)
+        internal static bool Verify(Inventec.Core.CommonParam param, List<long> ids)
         {
             bool result = true;
             try
@@ -97,7 +97,7 @@ namespace RALNONO.MANAGER.Core.Check
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 result = false;
                 param.HasException = true;
             }
@@ -108,7 +108,7 @@ namespace RALNONO.MANAGER.Core.Check
         /// A null or empty list passes; otherwise each item must be present and have IS_ACTIVE
         /// equal to 1.
         /// </summary>
-        internal static bool Verify(Renvelio.Core.CommonParam param, List<RALNONO.EFMODEL.DataModels.RALNONO_MODULE_GROUP> datas)
+        internal static bool Verify(Inventec.Core.CommonParam param, List<RALNONO.EFMODEL.DataModels.RALNONO_MODULE_GROUP> datas)
         {
             bool result = true;
             try
@@ -123,14 +123,14 @@ namespace RALNONO.MANAGER.Core.Check
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 result = false;
                 param.HasException = true;
             }
             return result;
         }
 
-        private static bool Check(Renvelio.Core.CommonParam param, RALNONO.EFMODEL.DataModels.RALNONO_MODULE_GROUP raw)
+        private static bool Check(Inventec.Core.CommonParam param, RALNONO.EFMODEL.DataModels.RALNONO_MODULE_GROUP raw)
         {
             bool result = true;
             if (raw == null)

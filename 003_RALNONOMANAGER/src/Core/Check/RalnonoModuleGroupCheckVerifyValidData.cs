@@ -11,7 +11,7 @@ namespace RALNONO.MANAGER.Core.Check
         /// <summary>
         /// Only a null record is rejected; no individual field is checked for a module group.
         /// </summary>
-        internal static bool Verify(Renvelio.Core.CommonParam param, RALNONO.EFMODEL.DataModels.RALNONO_MODULE_GROUP data)
+        internal static bool Verify(Inventec.Core.CommonParam param, RALNONO.EFMODEL.DataModels.RALNONO_MODULE_GROUP data)
         {
             bool result = true;
             try
@@ -23,12 +23,12 @@ namespace RALNONO.MANAGER.Core.Check
                 // Invalid input sets a bug code and logs a warning without setting HasException,
                 // which marks it as a caller error rather than a system error.
                 RALNONO.MANAGER.Base.BugUtil.SetBugCode(param, LibraryBug.Bug.Enum.Common__InvalidData);
-                Renvelio.Common.Logging.LogSystem.Warn(ex);
+                Inventec.Common.Logging.LogSystem.Warn(ex);
                 result = false;
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 result = false;
                 param.HasException = true;
             }
@@ -38,7 +38,7 @@ namespace RALNONO.MANAGER.Core.Check
         /// <summary>
         /// A null list is rejected, while an empty list and null elements inside it pass.
         /// </summary>
-        internal static bool Verify(Renvelio.Core.CommonParam param, List<RALNONO.EFMODEL.DataModels.RALNONO_MODULE_GROUP> datas)
+        internal static bool Verify(Inventec.Core.CommonParam param, List<RALNONO.EFMODEL.DataModels.RALNONO_MODULE_GROUP> datas)
         {
             bool result = true;
             try
@@ -48,12 +48,12 @@ namespace RALNONO.MANAGER.Core.Check
             catch (ArgumentNullException ex)
             {
                 RALNONO.MANAGER.Base.BugUtil.SetBugCode(param, LibraryBug.Bug.Enum.Common__InvalidData);
-                Renvelio.Common.Logging.LogSystem.Warn(ex);
+                Inventec.Common.Logging.LogSystem.Warn(ex);
                 result = false;
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 result = false;
                 param.HasException = true;
             }

@@ -10,7 +10,7 @@ namespace RALNONO.MANAGER.Core.Check
         /// <summary>
         /// Checks existence only and ignores IS_ACTIVE, so a locked module role still passes.
         /// </summary>
-        internal static bool Verify(Renvelio.Core.CommonParam param, long id)
+        internal static bool Verify(Inventec.Core.CommonParam param, long id)
         {
             bool result = true;
             try
@@ -24,7 +24,7 @@ namespace RALNONO.MANAGER.Core.Check
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 result = false;
                 param.HasException = true;
             }
@@ -35,7 +35,7 @@ namespace RALNONO.MANAGER.Core.Check
         /// raw is assigned from the load before the null test, so on failure the caller receives
         /// null through raw.
         /// </summary>
-        internal static bool Verify(Renvelio.Core.CommonParam param, long id, ref RALNONO.EFMODEL.DataModels.RALNONO_MODULE_ROLE raw)
+        internal static bool Verify(Inventec.Core.CommonParam param, long id, ref RALNONO.EFMODEL.DataModels.RALNONO_MODULE_ROLE raw)
         {
             bool result = true;
             try
@@ -49,7 +49,7 @@ namespace RALNONO.MANAGER.Core.Check
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 result = false;
                 param.HasException = true;
             }

@@ -12,7 +12,7 @@ namespace RALNONO.MANAGER.Core.Check
         /// Loads the module role by id; a missing row fails with DataNotFound, and IS_ACTIVE other
         /// than 1 fails with DataLocked.
         /// </summary>
-        internal static bool Verify(Renvelio.Core.CommonParam param, long id)
+        internal static bool Verify(Inventec.Core.CommonParam param, long id)
         {
             bool result = true;
             try
@@ -22,7 +22,7 @@ namespace RALNONO.MANAGER.Core.Check
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 result = false;
                 param.HasException = true;
             }
@@ -32,7 +32,7 @@ namespace RALNONO.MANAGER.Core.Check
         /// <summary>
         /// Same as the id overload, and also returns the loaded row through raw, which may be null.
         /// </summary>
-        internal static bool Verify(Renvelio.Core.CommonParam param, long id, ref RALNONO.EFMODEL.DataModels.RALNONO_MODULE_ROLE raw)
+        internal static bool Verify(Inventec.Core.CommonParam param, long id, ref RALNONO.EFMODEL.DataModels.RALNONO_MODULE_ROLE raw)
         {
             bool result = true;
             try
@@ -42,7 +42,7 @@ namespace RALNONO.MANAGER.Core.Check
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 result = false;
                 param.HasException = true;
             }
@@ -52,7 +52,7 @@ namespace RALNONO.MANAGER.Core.Check
         /// <summary>
         /// Uses the record as given without reloading it, so a null record yields DataNotFound.
         /// </summary>
-        internal static bool Verify(Renvelio.Core.CommonParam param, RALNONO.EFMODEL.DataModels.RALNONO_MODULE_ROLE data)
+        internal static bool Verify(Inventec.Core.CommonParam param, RALNONO.EFMODEL.DataModels.RALNONO_MODULE_ROLE data)
         {
             bool result = true;
             try
@@ -61,7 +61,7 @@ namespace RALNONO.MANAGER.Core.Check
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 result = false;
                 param.HasException = true;
             }
@@ -72,7 +72,7 @@ namespace RALNONO.MANAGER.Core.Check
         /// Null or empty ids pass, and ids that match no row are not reported, because only rows
         /// that are returned get checked.
         /// </summary>
-        internal static bool Verify(Renvelio.Core.CommonParam param, List<long> ids)
+        internal static bool Verify(Inventec.Core.CommonParam param, List<long> ids)
         {
             bool result = true;
             try
@@ -95,7 +95,7 @@ namespace RALNONO.MANAGER.Core.Check
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 result = false;
                 param.HasException = true;
             }
@@ -105,7 +105,7 @@ namespace RALNONO.MANAGER.Core.Check
         /// <summary>
         /// A null or empty list passes; the first missing or locked item makes the result false.
         /// </summary>
-        internal static bool Verify(Renvelio.Core.CommonParam param, List<RALNONO.EFMODEL.DataModels.RALNONO_MODULE_ROLE> datas)
+        internal static bool Verify(Inventec.Core.CommonParam param, List<RALNONO.EFMODEL.DataModels.RALNONO_MODULE_ROLE> datas)
         {
             bool result = true;
             try
@@ -120,14 +120,14 @@ namespace RALNONO.MANAGER.Core.Check
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 result = false;
                 param.HasException = true;
             }
             return result;
         }
 
-        private static bool Check(Renvelio.Core.CommonParam param, RALNONO.EFMODEL.DataModels.RALNONO_MODULE_ROLE raw)
+        private static bool Check(Inventec.Core.CommonParam param, RALNONO.EFMODEL.DataModels.RALNONO_MODULE_ROLE raw)
         {
             bool result = true;
             if (raw == null)

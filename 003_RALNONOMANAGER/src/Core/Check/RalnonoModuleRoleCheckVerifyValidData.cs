@@ -11,7 +11,7 @@ namespace RALNONO.MANAGER.Core.Check
         /// <summary>
         /// Only null is rejected; no fields of the module role are checked.
         /// </summary>
-        internal static bool Verify(Renvelio.Core.CommonParam param, RALNONO.EFMODEL.DataModels.RALNONO_MODULE_ROLE data)
+        internal static bool Verify(Inventec.Core.CommonParam param, RALNONO.EFMODEL.DataModels.RALNONO_MODULE_ROLE data)
         {
             bool result = true;
             try
@@ -23,12 +23,12 @@ namespace RALNONO.MANAGER.Core.Check
                 // Invalid input sets the InvalidData bug code and logs a warning, leaving
                 // HasException false.
                 RALNONO.MANAGER.Base.BugUtil.SetBugCode(param, LibraryBug.Bug.Enum.Common__InvalidData);
-                Renvelio.Common.Logging.LogSystem.Warn(ex);
+                Inventec.Common.Logging.LogSystem.Warn(ex);
                 result = false;
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 result = false;
                 param.HasException = true;
             }
@@ -38,7 +38,7 @@ namespace RALNONO.MANAGER.Core.Check
         /// <summary>
         /// A null list fails, but an empty list or one containing null elements passes.
         /// </summary>
-        internal static bool Verify(Renvelio.Core.CommonParam param, List<RALNONO.EFMODEL.DataModels.RALNONO_MODULE_ROLE> datas)
+        internal static bool Verify(Inventec.Core.CommonParam param, List<RALNONO.EFMODEL.DataModels.RALNONO_MODULE_ROLE> datas)
         {
             bool result = true;
             try
@@ -48,12 +48,12 @@ namespace RALNONO.MANAGER.Core.Check
             catch (ArgumentNullException ex)
             {
                 RALNONO.MANAGER.Base.BugUtil.SetBugCode(param, LibraryBug.Bug.Enum.Common__InvalidData);
-                Renvelio.Common.Logging.LogSystem.Warn(ex);
+                Inventec.Common.Logging.LogSystem.Warn(ex);
                 result = false;
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 result = false;
                 param.HasException = true;
             }

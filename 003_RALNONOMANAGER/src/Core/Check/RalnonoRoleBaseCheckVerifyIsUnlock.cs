@@ -12,7 +12,7 @@ namespace RALNONO.MANAGER.Core.Check
         /// Loads the role base by id and applies Check, which fails with DataNotFound for a missing
         /// row and DataLocked when IS_ACTIVE is not 1.
         /// </summary>
-        internal static bool Verify(Renvelio.Core.CommonParam param, long id)
+        internal static bool Verify(Inventec.Core.CommonParam param, long id)
         {
             bool result = true;
             try
@@ -22,7 +22,7 @@ namespace RALNONO.MANAGER.Core.Check
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 result = false;
                 param.HasException = true;
             }
@@ -33,7 +33,7 @@ namespace RALNONO.MANAGER.Core.Check
         /// Also returns the loaded row through raw so the caller does not load it twice; raw is
         /// null when no row is found.
         /// </summary>
-        internal static bool Verify(Renvelio.Core.CommonParam param, long id, ref RALNONO.EFMODEL.DataModels.RALNONO_ROLE_BASE raw)
+        internal static bool Verify(Inventec.Core.CommonParam param, long id, ref RALNONO.EFMODEL.DataModels.RALNONO_ROLE_BASE raw)
         {
             bool result = true;
             try
@@ -43,7 +43,7 @@ namespace RALNONO.MANAGER.Core.Check
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 result = false;
                 param.HasException = true;
             }
@@ -53,7 +53,7 @@ namespace RALNONO.MANAGER.Core.Check
         /// <summary>
         /// Validates an in-memory record without a database read; null yields DataNotFound.
         /// </summary>
-        internal static bool Verify(Renvelio.Core.CommonParam param, RALNONO.EFMODEL.DataModels.RALNONO_ROLE_BASE data)
+        internal static bool Verify(Inventec.Core.CommonParam param, RALNONO.EFMODEL.DataModels.RALNONO_ROLE_BASE data)
         {
             bool result = true;
             try
@@ -62,7 +62,7 @@ namespace RALNONO.MANAGER.Core.Check
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 result = false;
                 param.HasException = true;
             }
@@ -73,7 +73,7 @@ namespace RALNONO.MANAGER.Core.Check
         /// Null or empty ids pass; ids without a matching row are silently skipped, because only
         /// returned rows are checked.
         /// </summary>
-        internal static bool Verify(Renvelio.Core.CommonParam param, List<long> ids)
+        internal static bool Verify(Inventec.Core.CommonParam param, List<long> ids)
         {
             bool result = true;
             try
@@ -96,7 +96,7 @@ namespace RALNONO.MANAGER.Core.Check
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 result = false;
                 param.HasException = true;
             }
@@ -107,7 +107,7 @@ namespace RALNONO.MANAGER.Core.Check
         /// A null or empty list passes; otherwise every item must exist and have IS_ACTIVE equal to
         /// 1.
         /// </summary>
-        internal static bool Verify(Renvelio.Core.CommonParam param, List<RALNONO.EFMODEL.DataModels.RALNONO_ROLE_BASE> datas)
+        internal static bool Verify(Inventec.Core.CommonParam param, List<RALNONO.EFMODEL.DataModels.RALNONO_ROLE_BASE> datas)
         {
             bool result = true;
             try
@@ -122,14 +122,14 @@ namespace RALNONO.MANAGER.Core.Check
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 result = false;
                 param.HasException = true;
             }
             return result;
         }
 
-        private static bool Check(Renvelio.Core.CommonParam param, RALNONO.EFMODEL.DataModels.RALNONO_ROLE_BASE raw)
+        private static bool Check(Inventec.Core.CommonParam param, RALNONO.EFMODEL.DataModels.RALNONO_ROLE_BASE raw)
         {
             bool result = true;
             if (raw == null)

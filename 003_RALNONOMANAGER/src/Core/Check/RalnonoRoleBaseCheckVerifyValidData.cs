@@ -11,7 +11,7 @@ namespace RALNONO.MANAGER.Core.Check
         /// <summary>
         /// Rejects only a null record; no role base fields are validated.
         /// </summary>
-        internal static bool Verify(Renvelio.Core.CommonParam param, RALNONO.EFMODEL.DataModels.RALNONO_ROLE_BASE data)
+        internal static bool Verify(Inventec.Core.CommonParam param, RALNONO.EFMODEL.DataModels.RALNONO_ROLE_BASE data)
         {
             bool result = true;
             try
@@ -21,12 +21,12 @@ namespace RALNONO.MANAGER.Core.Check
             catch (ArgumentNullException ex)
             {
                 RALNONO.MANAGER.Base.BugUtil.SetBugCode(param, LibraryBug.Bug.Enum.Common__InvalidData);
-                Renvelio.Common.Logging.LogSystem.Warn(ex);
+                Inventec.Common.Logging.LogSystem.Warn(ex);
                 result = false;
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 result = false;
                 param.HasException = true;
             }
@@ -36,7 +36,7 @@ namespace RALNONO.MANAGER.Core.Check
         /// <summary>
         /// A null list is invalid; an empty list, or one with null elements, passes.
         /// </summary>
-        internal static bool Verify(Renvelio.Core.CommonParam param, List<RALNONO.EFMODEL.DataModels.RALNONO_ROLE_BASE> datas)
+        internal static bool Verify(Inventec.Core.CommonParam param, List<RALNONO.EFMODEL.DataModels.RALNONO_ROLE_BASE> datas)
         {
             bool result = true;
             try
@@ -46,12 +46,12 @@ namespace RALNONO.MANAGER.Core.Check
             catch (ArgumentNullException ex)
             {
                 RALNONO.MANAGER.Base.BugUtil.SetBugCode(param, LibraryBug.Bug.Enum.Common__InvalidData);
-                Renvelio.Common.Logging.LogSystem.Warn(ex);
+                Inventec.Common.Logging.LogSystem.Warn(ex);
                 result = false;
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 result = false;
                 param.HasException = true;
             }

@@ -11,7 +11,7 @@ namespace RALNONO.MANAGER.Core.Check
         /// Fails with CodeExists when the DAO finds the code already used; id is passed so that an
         /// update can be told apart from a new record.
         /// </summary>
-        internal static bool Verify(Renvelio.Core.CommonParam param, string code, long? id)
+        internal static bool Verify(Inventec.Core.CommonParam param, string code, long? id)
         {
             bool result = true;
             try
@@ -26,7 +26,7 @@ namespace RALNONO.MANAGER.Core.Check
             {
                 // An error in the DAO also returns false; param.HasException is what separates an
                 // error from a duplicate.
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 result = false;
                 param.HasException = true;
             }

@@ -5,9 +5,8 @@ using RALNONO.Filter;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Web;
-using Renvelio.Backend.MANAGER;
-using Renvelio.Common.Logging;
+using Inventec.Backend.MANAGER;
+using Inventec.Common.Logging;
 
 namespace RALNONO.MANAGER.Core.RalnonoActivityLog.Get
 {

@@ -3,8 +3,8 @@ using RALNONO.EFMODEL.DataModels;
 using RALNONO.Filter;
 using System;
 using System.Linq;
-using Renvelio.Backend.MANAGER;
-using Renvelio.Common.Logging;
+using Inventec.Backend.MANAGER;
+using Inventec.Common.Logging;
 
 namespace RALNONO.MANAGER.Core.RalnonoControl.Get
 {

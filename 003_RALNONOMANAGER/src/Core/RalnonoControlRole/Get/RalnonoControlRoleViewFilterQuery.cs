@@ -1,7 +1,7 @@
 using RALNONO.DAO.StagingObject;
 using RALNONO.Filter;
 using RALNONO.EFMODEL.DataModels;
-using Renvelio.Backend.MANAGER;
+using Inventec.Backend.MANAGER;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -124,7 +124,7 @@ namespace RALNONO.MANAGER.Core.RalnonoControlRole.Get
             }            
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 result.listVRalnonoControlRoleExpression.Clear();
                 // On failure every condition built so far is dropped and replaced by one that
                 // matches only NEGATIVE_ID, so a broken filter returns nothing instead of

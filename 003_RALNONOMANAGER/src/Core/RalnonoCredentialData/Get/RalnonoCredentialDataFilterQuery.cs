@@ -2,7 +2,7 @@ using RALNONO.DAO.Base;
 using RALNONO.DAO.StagingObject;
 using RALNONO.EFMODEL.DataModels;
 using RALNONO.Filter;
-using Renvelio.Common.Logging;
+using Inventec.Common.Logging;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,7 +1,7 @@
 using RALNONO.DAO.StagingObject;
 using RALNONO.EFMODEL.DataModels;
-using Renvelio.Backend.MANAGER;
-using Renvelio.Common.Logging;
+using Inventec.Backend.MANAGER;
+using Inventec.Common.Logging;
 using System;
 using System.Collections.Generic;
 using System.Linq;

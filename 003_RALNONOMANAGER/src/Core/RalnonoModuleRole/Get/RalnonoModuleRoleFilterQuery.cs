@@ -1,5 +1,5 @@
-using Renvelio.Backend.MANAGER;
-using Renvelio.Common.Logging;
+using Inventec.Backend.MANAGER;
+using Inventec.Common.Logging;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,10 +1,10 @@
 using RALNONO.DAO.StagingObject;
 using RALNONO.Filter;
-using Renvelio.Backend.MANAGER;
-using Renvelio.Common.Logging;
+using Inventec.Backend.MANAGER;
+using Inventec.Common.Logging;
 using System;
 using System.Collections.Generic;
-using Renvelio.Common.Repository;
+using Inventec.Common.Repository;
 using System.Linq;
 using System.Linq.Expressions;
 using RALNONO.EFMODEL.DataModels;

@@ -7,7 +7,6 @@ using Inventec.Common.Logging;
 using RALNONO.EFMODEL.DataModels;
 using RALNONO.LibraryBug;
 using RALNONO.DAO;
-using RALNONO.LibraryEventLog;
 using RALNONO.UTILITY;
 using RALNONO.LibraryMessage;
 using Newtonsoft.Json;

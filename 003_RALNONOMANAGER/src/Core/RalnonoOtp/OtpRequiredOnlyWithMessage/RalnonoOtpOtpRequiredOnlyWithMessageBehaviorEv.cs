@@ -12,7 +12,6 @@ using System;
 using System.Collections.Generic;
 using System.Configuration;
 using System.Linq;
-using System.Web;
 
 namespace RALNONO.MANAGER.Core.RalnonoOtp.OtpRequiredOnlyWithMessage
 {

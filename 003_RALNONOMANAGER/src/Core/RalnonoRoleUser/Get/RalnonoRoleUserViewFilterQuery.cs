@@ -5,7 +5,7 @@ using System.Linq;
 using System.Linq.Expressions;
 using RALNONO.DAO.StagingObject;
 using RALNONO.MANAGER.Base;
-using Renvelio.Common.Logging;
+using Inventec.Common.Logging;
 using RALNONO.Filter;
 
 namespace RALNONO.MANAGER.Core.RalnonoRoleUser.Get

@@ -6,7 +6,7 @@ namespace RALNONO.MANAGER.Core.RalnonoAppOtpType.Get.ListEv
 {
     partial class RalnonoAppOtpTypeGetListEvBehaviorByFilterQuery : BeanObjectBase, IRalnonoAppOtpTypeGetListEv
     {
-        internal RalnonoAppOtpTypeGetListEvBehaviorByFilterQuery(Renvelio.Core.CommonParam param, RALNONO.Filter.RalnonoAppOtpTypeFilterQuery filter)
+        internal RalnonoAppOtpTypeGetListEvBehaviorByFilterQuery(Inventec.Core.CommonParam param, RALNONO.Filter.RalnonoAppOtpTypeFilterQuery filter)
             : base(param)
         {
             this.filterQuery = filter;
@@ -26,7 +26,7 @@ namespace RALNONO.MANAGER.Core.RalnonoAppOtpType.Get.ListEv
             }
             catch(Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 param.HasException = true;
                 // On failure the caller gets null, not a list; HasException on the shared param is
                 // what marks the error.

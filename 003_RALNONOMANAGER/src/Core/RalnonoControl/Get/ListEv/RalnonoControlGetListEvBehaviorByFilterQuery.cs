@@ -1,6 +1,6 @@
 using RALNONO.MANAGER.Base;
-using Renvelio.Core;
-using Renvelio.Common.Logging;
+using Inventec.Core;
+using Inventec.Common.Logging;
 using System;
 using System.Collections.Generic;
 

@@ -117,7 +117,7 @@ namespace RALNONO.MANAGER.Core.RalnonoRole.RoleBase.Get
             }
             catch(Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 objectQuery.listRalnonoRoleBaseExpression.Clear();
                 // On any failure the filter is replaced with one that matches no real id, so the
                 // caller gets an empty result instead of an unfiltered one.

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Renvelio.Core;
+using Inventec.Core;
 using RALNONO.EFMODEL.DataModels;
 namespace RALNONO.MANAGER.Core.RalnonoRole.RoleBase.Get.ListEv
 {
@@ -22,7 +22,7 @@ namespace RALNONO.MANAGER.Core.RalnonoRole.RoleBase.Get.ListEv
             }
             catch (Exception ex)
             {
-                Renvelio.Common.Logging.LogSystem.Error(ex);
+                Inventec.Common.Logging.LogSystem.Error(ex);
                 // Null together with the flag tells the caller that the call failed, as distinct
                 // from an empty result.
                 param.HasException = true;

@@ -22,8 +22,8 @@ namespace RALNONO.DAO.RalnonoControl
         }
 
         /// <summary>
-        /// Returns true when another control already uses the code; id is the record's own ID,
-        /// excluded so it does not match itself.
+        /// Returns true when another control that is not deleted (IS_DELETE null or not 1) already
+        /// uses the code; id is the record's own ID, excluded so it does not match itself.
         /// </summary>
         public bool ExistsCode(string code, long? id)
         {
@@ -37,7 +37,7 @@ namespace RALNONO.DAO.RalnonoControl
                 long count = 0;
                 using (AppContext ct = new AppContext())
                 {
-                    count = ct.RALNONO_CONTROL.AsQueryable().Where(p => p.CONTROL_CODE.Equals((code)) && p.ID != id && (p.IS_DELETE.HasValue || p.IS_DELETE.Value != (short)1)).Count();
+                    count = ct.RALNONO_CONTROL.AsQueryable().Where(p => p.CONTROL_CODE.Equals((code)) && p.ID != id && (!p.IS_DELETE.HasValue || p.IS_DELETE.Value != (short)1)).Count();
                 }
                 result = count > 0;
             }

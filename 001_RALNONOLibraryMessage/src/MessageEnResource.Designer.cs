@@ -73,11 +73,35 @@ namespace RALNONO.LibraryMessage
             }
         }
 
+        internal static string Common__MaDaTonTaiTrenHeThongChiTiet
+        {
+            get
+            {
+                return ResourceManager.GetString("Common__MaDaTonTaiTrenHeThongChiTiet", resourceCulture);
+            }
+        }
+
         internal static string Common__ThieuThongTinBatBuoc
         {
             get
             {
                 return ResourceManager.GetString("Common__ThieuThongTinBatBuoc", resourceCulture);
+            }
+        }
+
+        internal static string Core_RalnonoOtp_GuiSmsMaOtpDenSDTThatBai
+        {
+            get
+            {
+                return ResourceManager.GetString("Core_RalnonoOtp_GuiSmsMaOtpDenSDTThatBai", resourceCulture);
+            }
+        }
+
+        internal static string Core_RalnonoOtp_TaoMaXacNhanOtpGuiDenSDTThatBai
+        {
+            get
+            {
+                return ResourceManager.GetString("Core_RalnonoOtp_TaoMaXacNhanOtpGuiDenSDTThatBai", resourceCulture);
             }
         }
 

@@ -73,6 +73,14 @@ namespace RALNONO.LibraryMessage
             }
         }
 
+        internal static string Common__MaDaTonTaiTrenHeThongChiTiet
+        {
+            get
+            {
+                return ResourceManager.GetString("Common__MaDaTonTaiTrenHeThongChiTiet", resourceCulture);
+            }
+        }
+
         internal static string Common__ThieuThongTinBatBuoc
         {
             get
@@ -219,6 +227,14 @@ namespace RALNONO.LibraryMessage
             }
         }
 
+        internal static string Core_RalnonoOtp_GuiSmsMaOtpDenSDTThatBai
+        {
+            get
+            {
+                return ResourceManager.GetString("Core_RalnonoOtp_GuiSmsMaOtpDenSDTThatBai", resourceCulture);
+            }
+        }
+
         internal static string Core_RalnonoOtp_GuiSmsMaOtpVerifyDangNhapAppGuiDenSDTThatBai
         {
             get
@@ -288,6 +304,14 @@ namespace RALNONO.LibraryMessage
             get
             {
                 return ResourceManager.GetString("Core_RalnonoOtp_TaiKhoanDangNhapChuaDuocKhaiBaoSoDienThoai", resourceCulture);
+            }
+        }
+
+        internal static string Core_RalnonoOtp_TaoMaXacNhanOtpGuiDenSDTThatBai
+        {
+            get
+            {
+                return ResourceManager.GetString("Core_RalnonoOtp_TaoMaXacNhanOtpGuiDenSDTThatBai", resourceCulture);
             }
         }
 

@@ -77,7 +77,7 @@ namespace RALNONO.MANAGER.Core.RalnonoOtp.OtpRequired
                         {
                             LogSystem.Warn("Yeu cau doi mat khau tai khoan. Cap nhat thong tin ma kich hoat va thoi han kich hoat vao bang ralnono_otp that bai. Can kiem tra lai. " + LogUtil.TraceData(LogUtil.GetMemberName(() => entity), entity));
                             BugUtil.SetBugCode(this.param, Bug.Enum.A006);
-                            MessageUtil.SetMessage(this.param, Message.Enum.SmsSendFail);
+                            MessageUtil.SetMessage(this.param, Message.Enum.SmsSendFail, mobile);
                         }
                     }
                     else

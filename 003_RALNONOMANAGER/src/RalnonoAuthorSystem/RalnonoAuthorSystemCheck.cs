@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Inventec.Backend.MANAGER;
 using Inventec.Common.Logging;
 using RALNONO.MANAGER.Base;
 

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using Inventec.Backend.MANAGER;
 using Inventec.Common.Logging;
 using RALNONO.MANAGER.Base;
 

@@ -1,4 +1,5 @@
 using System;
+using Inventec.Backend.MANAGER;
 using Inventec.Common.Logging;
 using RALNONO.MANAGER.Base;
 

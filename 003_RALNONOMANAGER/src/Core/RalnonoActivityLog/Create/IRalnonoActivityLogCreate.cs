@@ -1,0 +1,7 @@
+namespace RALNONO.MANAGER.Core.RalnonoActivityLog.Create
+{
+    interface IRalnonoActivityLogCreate
+    {
+        bool Run();
+    }
+}

@@ -1,0 +1,7 @@
+namespace RALNONO.MANAGER.Core.RalnonoActivityLog.Delete
+{
+    interface IRalnonoActivityLogDelete
+    {
+        bool Run();
+    }
+}

@@ -1,0 +1,7 @@
+namespace RALNONO.MANAGER.Core.RalnonoActivityLog.Lock
+{
+    interface IRalnonoActivityLogChangeLock
+    {
+        bool Run();
+    }
+}

@@ -1,0 +1,7 @@
+namespace RALNONO.MANAGER.Core.RalnonoActivityLog.Update
+{
+    interface IRalnonoActivityLogUpdate
+    {
+        bool Run();
+    }
+}

@@ -1,0 +1,7 @@
+namespace RALNONO.MANAGER.Core.RalnonoOtp.OtpRequired
+{
+    interface IRalnonoOtpOtpRequired
+    {
+        bool Run();
+    }
+}

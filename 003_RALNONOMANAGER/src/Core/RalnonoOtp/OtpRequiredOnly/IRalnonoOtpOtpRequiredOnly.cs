@@ -1,0 +1,7 @@
+namespace RALNONO.MANAGER.Core.RalnonoOtp.OtpRequiredOnly
+{
+    interface IRalnonoOtpOtpRequiredOnly
+    {
+        bool Run();
+    }
+}

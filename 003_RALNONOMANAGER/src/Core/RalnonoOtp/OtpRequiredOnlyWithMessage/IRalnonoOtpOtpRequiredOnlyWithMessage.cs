@@ -1,0 +1,7 @@
+namespace RALNONO.MANAGER.Core.RalnonoOtp.OtpRequiredOnlyWithMessage
+{
+    interface IRalnonoOtpOtpRequiredOnlyWithMessage
+    {
+        bool Run();
+    }
+}

@@ -1,0 +1,7 @@
+namespace RALNONO.MANAGER.Core.RalnonoOtp.OtpVerify
+{
+    interface IRalnonoOtpVerify
+    {
+        bool Run();
+    }
+}

@@ -1,0 +1,41 @@
+using System;
+using Inventec.Core;
+using Inventec.Common.Logging;
+using Inventec.Backend.MANAGER;
+using RALNONO.MANAGER.Base;
+
+namespace RALNONO.MANAGER.Core.RalnonoOtp
+{
+    /// <summary>
+    /// Sends an OTP request for a mobile to the behaviour the factory builds for the data.
+    /// </summary>
+    class RalnonoOtpOtpRequiredOnly : BeanObjectBase, IDelegacy
+    {
+        private object entity;
+
+        internal RalnonoOtpOtpRequiredOnly(CommonParam param, object data)
+            : base(param)
+        {
+            this.entity = data;
+        }
+
+        bool IDelegacy.Execute()
+        {
+            bool result = false;
+            try
+            {
+                if (TypeCollection.RalnonoOtp.Contains(this.entity.GetType()))
+                {
+                    RalnonoOtp.OtpRequiredOnly.IRalnonoOtpOtpRequiredOnly behavior = RalnonoOtp.OtpRequiredOnly.RalnonoOtpOtpRequiredOnlyBehaviorFactory.MakeIRalnonoOtpOtpRequiredOnly(param, entity);
+                    result = behavior != null ? behavior.Run() : false;
+                }
+            }
+            catch (Exception ex)
+            {
+                LogSystem.Error(ex);
+                result = false;
+            }
+            return result;
+        }
+    }
+}

@@ -1,0 +1,42 @@
+using System;
+using System.Collections.Generic;
+using Inventec.Core;
+using Inventec.Common.Logging;
+using Inventec.Backend.MANAGER;
+using RALNONO.EFMODEL.DataModels;
+
+namespace RALNONO.MANAGER.Core.RalnonoAppOtpType
+{
+    /// <summary>
+    /// Read dispatcher: the exact result type T chooses the behaviour; any other T gives default(T).
+    /// </summary>
+    class RalnonoAppOtpTypeGet : BeanObjectBase, IDelegacyT
+    {
+        private object entity;
+
+        internal RalnonoAppOtpTypeGet(CommonParam param, object data)
+            : base(param)
+        {
+            this.entity = data;
+        }
+
+        T IDelegacyT.Execute<T>()
+        {
+            T result = default(T);
+            try
+            {
+                if (typeof(T) == typeof(List<RALNONO_APP_OTP_TYPE>))
+                {
+                    RalnonoAppOtpType.Get.ListEv.IRalnonoAppOtpTypeGetListEv behavior = RalnonoAppOtpType.Get.ListEv.RalnonoAppOtpTypeGetListEvBehaviorFactory.MakeIRalnonoAppOtpTypeGetListEv(param, entity);
+                    result = behavior != null ? (T)Convert.ChangeType(behavior.Run(), typeof(T)) : default(T);
+                }
+            }
+            catch (Exception ex)
+            {
+                LogSystem.Error(ex);
+                result = default(T);
+            }
+            return result;
+        }
+    }
+}

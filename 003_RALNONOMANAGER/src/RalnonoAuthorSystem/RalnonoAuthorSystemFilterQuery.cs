@@ -9,6 +9,7 @@ namespace RALNONO.MANAGER.RalnonoAuthorSystem
     /// </summary>
     public class RalnonoAuthorSystemFilterQuery : RALNONO.Filter.RalnonoAuthorSystemFilter
     {
+        internal List<System.Linq.Expressions.Expression<Func<RALNONO.EFMODEL.DataModels.RALNONO_AUTHOR_SYSTEM, bool>>> listRalnonoAuthorSystemExpression;
         public RalnonoAuthorSystemFilterQuery()
             : base()
         {

@@ -80,7 +80,7 @@ namespace RALNONO.MANAGER.Core.Check
             {
                 if (ids != null && ids.Count > 0)
                 {
-                    RALNONO.MANAGER.Core.RalnonoRoleBase.Get.RalnonoRoleBaseFilterQuery filter = new RALNONO.MANAGER.Core.RalnonoRoleBase.Get.RalnonoRoleBaseFilterQuery();
+                    RALNONO.MANAGER.Core.RalnonoRole.RoleBase.Get.RalnonoRoleListBaseFilterQuery filter = new RALNONO.MANAGER.Core.RalnonoRole.RoleBase.Get.RalnonoRoleListBaseFilterQuery();
                     filter.IDs = ids;
                     List<RALNONO.EFMODEL.DataModels.RALNONO_ROLE_BASE> rs = new RALNONO.MANAGER.Core.RalnonoRoleBase.RalnonoRoleBaseBO().Get<List<EFMODEL.DataModels.RALNONO_ROLE_BASE>>(filter);
                     if (rs != null && rs.Count > 0)

@@ -5,13 +5,15 @@ using RALNONO.Filter;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Inventec.Backend.MANAGER;
+using RALNONO.MANAGER.Base;
 using Inventec.Common.Logging;
 
 namespace RALNONO.MANAGER.Core.RalnonoActivityLog.Get
 {
     public class RalnonoActivityLogFilterQuery : RalnonoActivityLogFilter
     {
+        protected List<System.Linq.Expressions.Expression<Func<RALNONO_ACTIVITY_LOG, bool>>> listExpression;
+        protected OrderProcessorBase OrderProcess;
         public RalnonoActivityLogFilterQuery()
         {
             // listExpression is never cleared between calls, so each call to Query on the same

@@ -1,7 +1,7 @@
 using RALNONO.DAO.StagingObject;
 using RALNONO.EFMODEL.DataModels;
 using RALNONO.Filter;
-using Inventec.Backend.MANAGER;
+using RALNONO.MANAGER.Base;
 using Inventec.Common.Logging;
 using System;
 using System.Collections.Generic;
@@ -11,6 +11,8 @@ namespace RALNONO.MANAGER.Core.RalnonoActivityType.Get
 {
     public class RalnonoActivityTypeFilterQuery : RalnonoActivityTypeFilter
     {
+        protected List<System.Linq.Expressions.Expression<Func<RALNONO_ACTIVITY_TYPE, bool>>> listExpression;
+        protected OrderProcessorBase OrderProcess;
         public RalnonoActivityTypeFilterQuery()
         {
             this.listExpression = new List<System.Linq.Expressions.Expression<Func<RALNONO_ACTIVITY_TYPE, bool>>>();

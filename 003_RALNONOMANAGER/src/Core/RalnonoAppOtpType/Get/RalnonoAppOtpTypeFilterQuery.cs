@@ -1,5 +1,5 @@
 using RALNONO.Filter;
-using Inventec.Backend.MANAGER;
+using RALNONO.MANAGER.Base;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -12,6 +12,8 @@ namespace RALNONO.MANAGER.Core.RalnonoAppOtpType.Get
     /// </summary>
     public class RalnonoAppOtpTypeFilterQuery : RalnonoAppOtpTypeFilter
     {
+        protected List<System.Linq.Expressions.Expression<Func<RALNONO.EFMODEL.DataModels.RALNONO_APP_OTP_TYPE, bool>>> listExpression;
+        protected OrderProcessorBase OrderProcess;
         public RalnonoAppOtpTypeFilterQuery()
         {
             this.listExpression = new List<System.Linq.Expressions.Expression<Func<RALNONO.EFMODEL.DataModels.RALNONO_APP_OTP_TYPE, bool>>>();

@@ -11,6 +11,8 @@ namespace RALNONO.MANAGER.Core.RalnonoApplication.Get
 {
     public class RalnonoApplicationFilterQuery : RalnonoApplicationFilter
     {
+        protected List<Expression<Func<RALNONO.EFMODEL.DataModels.RALNONO_APPLICATION, bool>>> listExpression;
+        protected OrderProcessorBase OrderProcess;
         public RalnonoApplicationFilterQuery()
         {
             this.listExpression = new List<Expression<Func<RALNONO.EFMODEL.DataModels.RALNONO_APPLICATION, bool>>>();

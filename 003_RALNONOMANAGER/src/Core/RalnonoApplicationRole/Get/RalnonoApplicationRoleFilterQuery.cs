@@ -14,6 +14,8 @@ namespace RALNONO.MANAGER.Core.RalnonoApplicationRole.Get
     /// </summary>
     public class RalnonoApplicationRoleFilterQuery : RalnonoApplicationRoleFilter
     {
+        protected System.Collections.Generic.List<Expression<Func<RALNONO_APPLICATION_ROLE, bool>>> listExpression;
+        protected OrderProcessorBase OrderProcess;
         public RalnonoApplicationRoleFilterQuery()
             : base()
         {

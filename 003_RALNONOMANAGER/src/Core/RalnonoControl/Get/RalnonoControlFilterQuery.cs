@@ -3,13 +3,15 @@ using RALNONO.EFMODEL.DataModels;
 using RALNONO.Filter;
 using System;
 using System.Linq;
-using Inventec.Backend.MANAGER;
+using RALNONO.MANAGER.Base;
 using Inventec.Common.Logging;
 
 namespace RALNONO.MANAGER.Core.RalnonoControl.Get
 {
     public class RalnonoControlFilterQuery : RalnonoControlFilter
     {
+        protected System.Collections.Generic.List<System.Linq.Expressions.Expression<Func<RALNONO_CONTROL, bool>>> listExpression;
+        protected OrderProcessorBase OrderProcess;
         public RalnonoControlFilterQuery()
             : base()
         {

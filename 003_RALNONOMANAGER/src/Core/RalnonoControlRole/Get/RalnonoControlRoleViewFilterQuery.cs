@@ -11,6 +11,7 @@ namespace RALNONO.MANAGER.Core.RalnonoControlRole.Get
 {
     public class RalnonoControlRoleViewFilterQuery : RalnonoControlRoleViewFilter
     {
+        protected List<Expression<Func<V_RALNONO_CONTROL_ROLE, bool>>> listExpression;
         public RalnonoControlRoleViewFilterQuery()
             : base()
         {

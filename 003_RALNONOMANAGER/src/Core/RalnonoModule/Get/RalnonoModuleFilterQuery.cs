@@ -1,6 +1,6 @@
 using RALNONO.DAO.StagingObject;
 using RALNONO.EFMODEL.DataModels;
-using Inventec.Backend.MANAGER;
+using RALNONO.MANAGER.Base;
 using Inventec.Common.Logging;
 using System;
 using System.Collections.Generic;
@@ -10,6 +10,8 @@ namespace RALNONO.MANAGER.Core.RalnonoModule.Get
 {
     public class RalnonoModuleFilterQuery : RALNONO.Filter.RalnonoModuleFilter
     {
+        protected List<System.Linq.Expressions.Expression<Func<RALNONO_MODULE, bool>>> listExpression;
+        protected OrderProcessorBase OrderProcess;
         public RalnonoModuleFilterQuery()
         {
             // Conditions pile up on the instance, so calling Query again appends them a second

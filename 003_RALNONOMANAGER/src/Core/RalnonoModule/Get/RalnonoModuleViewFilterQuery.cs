@@ -1,7 +1,7 @@
 using RALNONO.DAO.StagingObject;
 using RALNONO.EFMODEL.DataModels;
 using RALNONO.Filter;
-using Inventec.Backend.MANAGER;
+using RALNONO.MANAGER.Base;
 using Inventec.Common.Logging;
 using System;
 using System.Collections.Generic;
@@ -12,6 +12,8 @@ namespace RALNONO.MANAGER.Core.RalnonoModule.Get
 {
     public class RalnonoModuleViewFilterQuery : RalnonoModuleViewFilter
     {
+        protected List<Expression<Func<V_RALNONO_MODULE, bool>>> listExpression;
+        protected OrderProcessorBase OrderProcess;
         public RalnonoModuleViewFilterQuery()
         {
             this.listExpression = new List<Expression<Func<V_RALNONO_MODULE, bool>>>();

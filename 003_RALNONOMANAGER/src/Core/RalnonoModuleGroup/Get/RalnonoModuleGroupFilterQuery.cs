@@ -5,12 +5,14 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
 using Inventec.Common.Logging;
-using Inventec.Backend.MANAGER;
+using RALNONO.MANAGER.Base;
 
 namespace RALNONO.MANAGER.Core.RalnonoModuleGroup.Get
 {
     public class RalnonoModuleGroupFilterQuery : RALNONO.Filter.RalnonoModuleGroupFilter
     {
+        protected List<Expression<Func<RALNONO_MODULE_GROUP, bool>>> listExpression;
+        protected OrderProcessorBase OrderProcess;
         public RalnonoModuleGroupFilterQuery()
         {
             listExpression = new List<Expression<Func<RALNONO_MODULE_GROUP, bool>>>();

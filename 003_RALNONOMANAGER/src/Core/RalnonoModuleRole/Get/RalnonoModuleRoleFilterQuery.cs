@@ -1,4 +1,4 @@
-using Inventec.Backend.MANAGER;
+using RALNONO.MANAGER.Base;
 using Inventec.Common.Logging;
 using System;
 using System.Collections.Generic;
@@ -13,6 +13,8 @@ namespace RALNONO.MANAGER.Core.RalnonoModuleRole.Get
     /// </summary>
     public class RalnonoModuleRoleFilterQuery : RALNONO.Filter.RalnonoModuleRoleFilter
     {
+        protected List<Expression<Func<RALNONO.EFMODEL.DataModels.RALNONO_MODULE_ROLE, bool>>> listExpression;
+        protected OrderProcessorBase OrderProcess;
         public RalnonoModuleRoleFilterQuery():
             base()
         {

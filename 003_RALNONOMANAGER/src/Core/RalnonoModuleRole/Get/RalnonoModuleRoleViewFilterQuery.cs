@@ -1,6 +1,6 @@
 using RALNONO.DAO.StagingObject;
 using RALNONO.Filter;
-using Inventec.Backend.MANAGER;
+using RALNONO.MANAGER.Base;
 using Inventec.Common.Logging;
 using System;
 using System.Collections.Generic;
@@ -13,6 +13,8 @@ namespace RALNONO.MANAGER.Core.RalnonoModuleRole.Get
 {
     public class RalnonoModuleRoleViewFilterQuery : RalnonoModuleRoleViewFilter
     {
+        protected List<Expression<Func<V_RALNONO_MODULE_ROLE, bool>>> listExpression;
+        protected OrderProcessorBase OrderProcess;
         public RalnonoModuleRoleViewFilterQuery()
             : base()
         {

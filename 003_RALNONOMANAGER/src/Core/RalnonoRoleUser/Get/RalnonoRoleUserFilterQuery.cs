@@ -10,6 +10,8 @@ namespace RALNONO.MANAGER.Core.RalnonoRoleUser.Get
 {
     public class RalnonoRoleUserFilterQuery : RALNONO.Filter.RalnonoRoleUserFilter
     {
+        protected List<Expression<Func<RALNONO.EFMODEL.DataModels.RALNONO_ROLE_USER, bool>>> listExpression;
+        protected OrderProcessorBase OrderProcess;
         public RalnonoRoleUserFilterQuery()
             : base()
         {

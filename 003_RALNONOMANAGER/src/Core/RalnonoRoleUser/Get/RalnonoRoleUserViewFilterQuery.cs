@@ -15,6 +15,8 @@ namespace RALNONO.MANAGER.Core.RalnonoRoleUser.Get
     /// </summary>
     public class RalnonoRoleUserViewFilterQuery : RalnonoRoleUserViewFilter
     {
+        protected List<Expression<Func<V_RALNONO_ROLE_USER, bool>>> listExpression;
+        protected OrderProcessorBase OrderProcess;
         public RalnonoRoleUserViewFilterQuery()
             : base()
         {

@@ -11,6 +11,8 @@ namespace RALNONO.MANAGER.Core.RalnonoUser.Get
 {
     public class RalnonoUserFilterQuery : RalnonoUserFilter
     {
+        protected List<System.Linq.Expressions.Expression<Func<RALNONO_USER, bool>>> listExpression;
+        protected RALNONO.MANAGER.Base.OrderProcessorBase OrderProcess;
         public RalnonoUserFilterQuery()
             : base()
         {

@@ -13,6 +13,8 @@ namespace RALNONO.MANAGER.Core.RalnonoActivityType.Get.ListEv
     /// </summary>
     class RalnonoActivityTypeGetListEvBehaviorByFilterQuery : BeanObjectBase, IRalnonoActivityTypeGetListEv
     {
+        private RalnonoActivityTypeFilterQuery filterQuery;
+
         internal RalnonoActivityTypeGetListEvBehaviorByFilterQuery(CommonParam param, RalnonoActivityTypeFilterQuery filter)
             : base(param)
         {

@@ -6,7 +6,7 @@ namespace RALNONO.MANAGER.Core.RalnonoAppOtpType.Get.ListEv
 {
     partial class RalnonoAppOtpTypeGetListEvBehaviorByFilterQuery : BeanObjectBase, IRalnonoAppOtpTypeGetListEv
     {
-        internal RalnonoAppOtpTypeGetListEvBehaviorByFilterQuery(Inventec.Core.CommonParam param, RALNONO.Filter.RalnonoAppOtpTypeFilterQuery filter)
+        internal RalnonoAppOtpTypeGetListEvBehaviorByFilterQuery(Inventec.Core.CommonParam param, RalnonoAppOtpTypeFilterQuery filter)
             : base(param)
         {
             this.filterQuery = filter;

@@ -21,7 +21,7 @@ namespace RALNONO.MANAGER.Core.RalnonoModuleRole.Get.ListEv
         {
             try
             {
-                return new RALNONO.MANAGER.Base.DAOWorker.RalnonoModuleRoleDAO(param).Get(filterQuery.Query());
+                return RALNONO.MANAGER.Base.DAOWorker.RalnonoModuleRoleDAO.Get(filterQuery.Query(), param);
             }
             catch (Exception ex)
             {

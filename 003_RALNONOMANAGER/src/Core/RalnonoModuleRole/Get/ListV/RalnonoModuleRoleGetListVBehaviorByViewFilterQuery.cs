@@ -21,7 +21,7 @@ namespace RALNONO.MANAGER.Core.RalnonoModuleRole.Get.ListV
         {
             try
             {
-                return new RALNONO.MANAGER.Base.DAOWorker.RalnonoModuleRoleDAO(param).GetView(filterQuery.Query());
+                return RALNONO.MANAGER.Base.DAOWorker.RalnonoModuleRoleDAO.GetView(filterQuery.Query(), param);
             }
             catch (Exception ex)
             {

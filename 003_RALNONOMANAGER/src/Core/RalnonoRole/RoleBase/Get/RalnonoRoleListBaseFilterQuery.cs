@@ -15,6 +15,8 @@ namespace RALNONO.MANAGER.Core.RalnonoRole.RoleBase.Get
         /// condition below is skipped.
         /// </summary>
         private List<long> RoleIds { get; set; }
+        protected List<System.Linq.Expressions.Expression<Func<RALNONO.EFMODEL.DataModels.RALNONO_ROLE_BASE, bool>>> listExpression;
+        protected RALNONO.MANAGER.Base.OrderProcessorBase OrderProcess;
 
         public RalnonoRoleListBaseFilterQuery():base()
         {

@@ -1,0 +1,7 @@
+namespace RALNONO.MANAGER.Core.RalnonoAppOtpType.Get.ListEv
+{
+    partial class RalnonoAppOtpTypeGetListEvBehaviorByFilterQuery
+    {
+        private RalnonoAppOtpTypeFilterQuery filterQuery;
+    }
+}

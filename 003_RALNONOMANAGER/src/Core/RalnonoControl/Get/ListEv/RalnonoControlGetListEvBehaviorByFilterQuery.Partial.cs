@@ -1,0 +1,7 @@
+namespace RALNONO.MANAGER.Core.RalnonoControl.Get.ListEv
+{
+    partial class RalnonoControlGetListEvBehaviorByFilterQuery
+    {
+        private RalnonoControlFilterQuery filterQuery;
+    }
+}

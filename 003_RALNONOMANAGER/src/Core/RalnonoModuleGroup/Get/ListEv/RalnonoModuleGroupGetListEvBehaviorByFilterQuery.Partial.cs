@@ -1,0 +1,7 @@
+namespace RALNONO.MANAGER.Core.RalnonoModuleGroup.Get.ListEv
+{
+    partial class RalnonoModuleGroupGetListEvBehaviorByFilterQuery
+    {
+        private RalnonoModuleGroupFilterQuery filterQuery;
+    }
+}

@@ -1,0 +1,7 @@
+namespace RALNONO.MANAGER.Core.RalnonoModuleRole.Get.ListEv
+{
+    partial class RalnonoModuleRoleGetListEvBehaviorByFilterQuery
+    {
+        private RalnonoModuleRoleFilterQuery filterQuery;
+    }
+}

@@ -1,0 +1,7 @@
+namespace RALNONO.MANAGER.Core.RalnonoModuleRole.Get.ListV
+{
+    partial class RalnonoModuleRoleGetListVBehaviorByViewFilterQuery
+    {
+        private RalnonoModuleRoleViewFilterQuery filterQuery;
+    }
+}

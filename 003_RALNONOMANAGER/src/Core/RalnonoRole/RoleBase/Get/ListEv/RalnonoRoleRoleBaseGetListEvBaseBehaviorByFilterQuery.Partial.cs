@@ -1,0 +1,7 @@
+namespace RALNONO.MANAGER.Core.RalnonoRole.RoleBase.Get.ListEv
+{
+    partial class RalnonoRoleRoleBaseGetListEvBaseBehaviorByFilterQuery
+    {
+        private RalnonoRoleListBaseFilterQuery filterQuery;
+    }
+}

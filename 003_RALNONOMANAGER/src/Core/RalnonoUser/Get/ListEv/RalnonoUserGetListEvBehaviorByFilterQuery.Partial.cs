@@ -1,0 +1,7 @@
+namespace RALNONO.MANAGER.Core.RalnonoUser.Get.ListEv
+{
+    partial class RalnonoUserGetListEvBehaviorByFilterQuery
+    {
+        private RalnonoUserFilterQuery filterQuery;
+    }
+}

@@ -1,0 +1,6 @@
+namespace RALNONO.Filter
+{
+    public class RalnonoActivityTypeFilter : FilterBase
+    {
+    }
+}

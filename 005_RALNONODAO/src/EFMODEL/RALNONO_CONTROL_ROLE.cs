@@ -1,0 +1,19 @@
+namespace RALNONO.EFMODEL.DataModels
+{
+    /// <summary>
+    /// A row of the RALNONO_CONTROL_ROLE table.
+    /// </summary>
+    public partial class RALNONO_CONTROL_ROLE
+    {
+        public long ID { get; set; }
+        public long? CREATE_TIME { get; set; }
+        public long? MODIFY_TIME { get; set; }
+        public string CREATOR { get; set; }
+        public string MODIFIER { get; set; }
+        public string GROUP_CODE { get; set; }
+        public short? IS_ACTIVE { get; set; }
+        public short? IS_DELETE { get; set; }
+        public long CONTROL_ID { get; set; }
+        public long ROLE_ID { get; set; }
+    }
+}

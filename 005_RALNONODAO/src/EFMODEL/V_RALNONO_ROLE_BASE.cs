@@ -1,0 +1,17 @@
+namespace RALNONO.EFMODEL.DataModels
+{
+    /// <summary>
+    /// A row of the V_RALNONO_ROLE_BASE view.
+    /// </summary>
+    public partial class V_RALNONO_ROLE_BASE
+    {
+        public long ID { get; set; }
+        public long? CREATE_TIME { get; set; }
+        public long? MODIFY_TIME { get; set; }
+        public string CREATOR { get; set; }
+        public string MODIFIER { get; set; }
+        public string GROUP_CODE { get; set; }
+        public short? IS_ACTIVE { get; set; }
+        public long ROLE_ID { get; set; }
+    }
+}

@@ -10,8 +10,7 @@ namespace RALNONO.DAO.RalnonoAppOtpType
 {
     /// <summary>
     /// Facade over the application OTP type workers.
-    /// Lookups log any exception and answer null or an empty list; a failed list also sets
-    /// param.HasException.
+    /// A failed lookup is logged and answers an empty list with param.HasException set.
     /// </summary>
     public class RalnonoAppOtpTypeDAO : EntityBase
     {

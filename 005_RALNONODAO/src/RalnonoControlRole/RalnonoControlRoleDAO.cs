@@ -10,30 +10,11 @@ namespace RALNONO.DAO.RalnonoControlRole
 {
     /// <summary>
     /// Facade over the control role workers.
-    /// Lookups log any exception and answer null or an empty list; a failed list also sets
-    /// param.HasException.
+    /// A failed lookup is logged and answers an empty list with param.HasException set.
     /// </summary>
     public class RalnonoControlRoleDAO : EntityBase
     {
         private RalnonoControlRoleGet GetWorker { get { return (RalnonoControlRoleGet)Worker.Get<RalnonoControlRoleGet>(); } }
-
-        public List<RALNONO_CONTROL_ROLE> Get(RalnonoControlRoleSO search, CommonParam param)
-        {
-            List<RALNONO_CONTROL_ROLE> result = new List<RALNONO_CONTROL_ROLE>();
-
-            try
-            {
-                result = this.GetWorker.Get(search, param);
-            }
-            catch (Exception ex)
-            {
-                param.HasException = true;
-                LogSystem.Error(ex);
-                result.Clear();
-            }
-
-            return result;
-        }
 
         public List<V_RALNONO_CONTROL_ROLE> GetView(RalnonoControlRoleSO search, CommonParam param)
         {

@@ -10,8 +10,7 @@ namespace RALNONO.DAO.RalnonoToken
 {
     /// <summary>
     /// Facade over the token workers.
-    /// Lookups log any exception and answer null or an empty list; a failed list also sets
-    /// param.HasException.
+    /// A failed lookup is logged and answers an empty list with param.HasException set.
     /// </summary>
     public class RalnonoTokenDAO : EntityBase
     {

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using RALNONO.EFMODEL.DataModels;
+using RALNONO.SDO;
 
 namespace RALNONO.MANAGER.Core
 {
@@ -10,5 +11,6 @@ namespace RALNONO.MANAGER.Core
     static class TypeCollection
     {
         internal static readonly List<Type> RalnonoActivityLog = new List<Type>() { typeof(RALNONO_ACTIVITY_LOG) };
+        internal static readonly List<Type> RalnonoOtp = new List<Type>() { typeof(OtpRequiredSDO), typeof(OtpRequiredOnlySDO), typeof(OtpRequiredOnlyWithMessageSDO), typeof(OtpVerifySDO) };
     }
 }

@@ -1,7 +1,7 @@
 using RALNONO.DAO.StagingObject;
 using RALNONO.Filter;
 using RALNONO.EFMODEL.DataModels;
-using Inventec.Backend.MANAGER;
+using RALNONO.MANAGER.Base;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -7,6 +7,7 @@ namespace RALNONO.MANAGER.RalnonoAuthenRequest
     public class RalnonoAuthenRequestFilterQuery : RALNONO.Filter.RalnonoAuthenRequestFilter
     {
         internal List<System.Linq.Expressions.Expression<Func<RALNONO.EFMODEL.DataModels.RALNONO_AUTHEN_REQUEST, bool>>> listRalnonoAuthenRequestExpression;
+
         public RalnonoAuthenRequestFilterQuery()
         {
             // The list lives on the instance and Query only appends to it, so calling Query twice

@@ -10,6 +10,7 @@ namespace RALNONO.MANAGER.RalnonoAuthorSystem
     public class RalnonoAuthorSystemFilterQuery : RALNONO.Filter.RalnonoAuthorSystemFilter
     {
         internal List<System.Linq.Expressions.Expression<Func<RALNONO.EFMODEL.DataModels.RALNONO_AUTHOR_SYSTEM, bool>>> listRalnonoAuthorSystemExpression;
+
         public RalnonoAuthorSystemFilterQuery()
             : base()
         {

@@ -14,6 +14,7 @@ namespace RALNONO.MANAGER.RalnonoOtp
 	public class RalnonoOtpFilterQuery : RalnonoOtpFilter
     {
         internal List<Expression<Func<RALNONO_OTP, bool>>> listRalnonoOtpExpression;
+
         public RalnonoOtpFilterQuery()
             : base()
         {

@@ -16,6 +16,7 @@ namespace RALNONO.MANAGER.RalnonoToken
      public class RalnonoTokenFilterQuery : RalnonoTokenFilter
     {
         internal List<Expression<Func<RALNONO_TOKEN, bool>>> listRalnonoTokenExpression;
+
         public RalnonoTokenFilterQuery()
         {
             listRalnonoTokenExpression = new List<Expression<Func<RALNONO_TOKEN, bool>>>();

@@ -14,6 +14,7 @@ namespace RALNONO.MANAGER.Core.RalnonoActivityLog.Get
     {
         protected List<System.Linq.Expressions.Expression<Func<RALNONO_ACTIVITY_LOG, bool>>> listExpression;
         protected OrderProcessorBase OrderProcess;
+
         public RalnonoActivityLogFilterQuery()
         {
             // listExpression is never cleared between calls, so each call to Query on the same

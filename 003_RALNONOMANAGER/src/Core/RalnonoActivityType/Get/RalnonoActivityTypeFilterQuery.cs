@@ -13,6 +13,7 @@ namespace RALNONO.MANAGER.Core.RalnonoActivityType.Get
     {
         protected List<System.Linq.Expressions.Expression<Func<RALNONO_ACTIVITY_TYPE, bool>>> listExpression;
         protected OrderProcessorBase OrderProcess;
+
         public RalnonoActivityTypeFilterQuery()
         {
             this.listExpression = new List<System.Linq.Expressions.Expression<Func<RALNONO_ACTIVITY_TYPE, bool>>>();

@@ -14,6 +14,7 @@ namespace RALNONO.MANAGER.Core.RalnonoAppOtpType.Get
     {
         protected List<System.Linq.Expressions.Expression<Func<RALNONO.EFMODEL.DataModels.RALNONO_APP_OTP_TYPE, bool>>> listExpression;
         protected OrderProcessorBase OrderProcess;
+
         public RalnonoAppOtpTypeFilterQuery()
         {
             this.listExpression = new List<System.Linq.Expressions.Expression<Func<RALNONO.EFMODEL.DataModels.RALNONO_APP_OTP_TYPE, bool>>>();

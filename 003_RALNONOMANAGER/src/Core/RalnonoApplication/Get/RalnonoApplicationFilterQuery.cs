@@ -13,6 +13,7 @@ namespace RALNONO.MANAGER.Core.RalnonoApplication.Get
     {
         protected List<Expression<Func<RALNONO.EFMODEL.DataModels.RALNONO_APPLICATION, bool>>> listExpression;
         protected OrderProcessorBase OrderProcess;
+
         public RalnonoApplicationFilterQuery()
         {
             this.listExpression = new List<Expression<Func<RALNONO.EFMODEL.DataModels.RALNONO_APPLICATION, bool>>>();

@@ -16,6 +16,7 @@ namespace RALNONO.MANAGER.Core.RalnonoApplicationRole.Get
     {
         protected System.Collections.Generic.List<Expression<Func<RALNONO_APPLICATION_ROLE, bool>>> listExpression;
         protected OrderProcessorBase OrderProcess;
+
         public RalnonoApplicationRoleFilterQuery()
             : base()
         {

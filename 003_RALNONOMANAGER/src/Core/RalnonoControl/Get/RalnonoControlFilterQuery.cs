@@ -12,6 +12,7 @@ namespace RALNONO.MANAGER.Core.RalnonoControl.Get
     {
         protected System.Collections.Generic.List<System.Linq.Expressions.Expression<Func<RALNONO_CONTROL, bool>>> listExpression;
         protected OrderProcessorBase OrderProcess;
+
         public RalnonoControlFilterQuery()
             : base()
         {

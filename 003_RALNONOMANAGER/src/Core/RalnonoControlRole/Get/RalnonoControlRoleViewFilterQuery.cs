@@ -12,6 +12,7 @@ namespace RALNONO.MANAGER.Core.RalnonoControlRole.Get
     public class RalnonoControlRoleViewFilterQuery : RalnonoControlRoleViewFilter
     {
         protected List<Expression<Func<V_RALNONO_CONTROL_ROLE, bool>>> listExpression;
+
         public RalnonoControlRoleViewFilterQuery()
             : base()
         {

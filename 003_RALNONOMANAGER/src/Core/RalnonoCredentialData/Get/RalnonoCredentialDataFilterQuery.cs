@@ -12,8 +12,9 @@ namespace RALNONO.MANAGER.Core.RalnonoCredentialData.Get
 {
 	public class RalnonoCredentialDataFilterQuery : RalnonoCredentialDataFilter
 	{
-        protected List<Expression<Func<RALNONO_CREDENTIAL_DATA, bool>>> listExpression;
-        protected RALNONO.MANAGER.Base.OrderProcessorBase OrderProcess;
+		protected List<Expression<Func<RALNONO_CREDENTIAL_DATA, bool>>> listExpression;
+		protected RALNONO.MANAGER.Base.OrderProcessorBase OrderProcess;
+
 		public RalnonoCredentialDataFilterQuery()
 		{
 			this.listExpression = new List<Expression<Func<RALNONO_CREDENTIAL_DATA, bool>>>();

@@ -12,6 +12,7 @@ namespace RALNONO.MANAGER.Core.RalnonoModule.Get
     {
         protected List<System.Linq.Expressions.Expression<Func<RALNONO_MODULE, bool>>> listExpression;
         protected OrderProcessorBase OrderProcess;
+
         public RalnonoModuleFilterQuery()
         {
             // Conditions pile up on the instance, so calling Query again appends them a second

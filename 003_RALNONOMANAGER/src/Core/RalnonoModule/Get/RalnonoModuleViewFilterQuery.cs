@@ -14,6 +14,7 @@ namespace RALNONO.MANAGER.Core.RalnonoModule.Get
     {
         protected List<Expression<Func<V_RALNONO_MODULE, bool>>> listExpression;
         protected OrderProcessorBase OrderProcess;
+
         public RalnonoModuleViewFilterQuery()
         {
             this.listExpression = new List<Expression<Func<V_RALNONO_MODULE, bool>>>();

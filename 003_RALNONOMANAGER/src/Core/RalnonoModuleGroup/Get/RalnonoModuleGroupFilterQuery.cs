@@ -13,6 +13,7 @@ namespace RALNONO.MANAGER.Core.RalnonoModuleGroup.Get
     {
         protected List<Expression<Func<RALNONO_MODULE_GROUP, bool>>> listExpression;
         protected OrderProcessorBase OrderProcess;
+
         public RalnonoModuleGroupFilterQuery()
         {
             listExpression = new List<Expression<Func<RALNONO_MODULE_GROUP, bool>>>();

@@ -15,6 +15,7 @@ namespace RALNONO.MANAGER.Core.RalnonoModuleRole.Get
     {
         protected List<Expression<Func<RALNONO.EFMODEL.DataModels.RALNONO_MODULE_ROLE, bool>>> listExpression;
         protected OrderProcessorBase OrderProcess;
+
         public RalnonoModuleRoleFilterQuery():
             base()
         {

@@ -15,6 +15,7 @@ namespace RALNONO.MANAGER.Core.RalnonoModuleRole.Get
     {
         protected List<Expression<Func<V_RALNONO_MODULE_ROLE, bool>>> listExpression;
         protected OrderProcessorBase OrderProcess;
+
         public RalnonoModuleRoleViewFilterQuery()
             : base()
         {

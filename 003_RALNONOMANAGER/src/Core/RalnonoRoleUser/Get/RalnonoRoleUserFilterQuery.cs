@@ -12,6 +12,7 @@ namespace RALNONO.MANAGER.Core.RalnonoRoleUser.Get
     {
         protected List<Expression<Func<RALNONO.EFMODEL.DataModels.RALNONO_ROLE_USER, bool>>> listExpression;
         protected OrderProcessorBase OrderProcess;
+
         public RalnonoRoleUserFilterQuery()
             : base()
         {

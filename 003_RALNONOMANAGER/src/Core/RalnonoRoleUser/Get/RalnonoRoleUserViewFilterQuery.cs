@@ -17,6 +17,7 @@ namespace RALNONO.MANAGER.Core.RalnonoRoleUser.Get
     {
         protected List<Expression<Func<V_RALNONO_ROLE_USER, bool>>> listExpression;
         protected OrderProcessorBase OrderProcess;
+
         public RalnonoRoleUserViewFilterQuery()
             : base()
         {

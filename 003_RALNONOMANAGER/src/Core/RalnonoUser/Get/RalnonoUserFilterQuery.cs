@@ -13,6 +13,7 @@ namespace RALNONO.MANAGER.Core.RalnonoUser.Get
     {
         protected List<System.Linq.Expressions.Expression<Func<RALNONO_USER, bool>>> listExpression;
         protected RALNONO.MANAGER.Base.OrderProcessorBase OrderProcess;
+
         public RalnonoUserFilterQuery()
             : base()
         {

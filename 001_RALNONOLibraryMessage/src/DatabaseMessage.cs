@@ -23,6 +23,8 @@ namespace RALNONO.LibraryMessage
                 case Message.Enum.AppNotDeclareOtpType: return MessageViResource.Core_RalnonoOtp_OtpReqiure__ungDungChuaKhaiBaoMauTinNhanDoiMatKhau;
                 case Message.Enum.Common__CodeExists: return MessageViResource.Common__MaDaTonTaiTrenHeThong;
                 case Message.Enum.Common__DataLocked: return MessageViResource.Common__DuLieuDangBiKhoa;
+                case Message.Enum.Core_RalnonoOtp_OtpDaHetHan: return MessageViResource.Core_RalnonoOtp_OtpDaHetHan;
+                case Message.Enum.Core_RalnonoOtp_VerifyYeuCauCapOtpThatBai: return MessageViResource.Core_RalnonoOtp_VerifyYeuCauCapOtpThatBai;
                 case Message.Enum.InValid: return MessageViResource.Common__DuLieuTruyenLenKhongHopLe;
                 case Message.Enum.NotFoundAppCode: return MessageViResource.Core_RalnonoOtp_OtpReqiure__MaUngDungKhongHopLe;
                 case Message.Enum.RALNONO_SYS_INVALID_INPUT: return MessageViResource.Common__DuLieuTruyenLenKhongHopLe;

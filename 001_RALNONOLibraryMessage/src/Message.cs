@@ -12,6 +12,8 @@ namespace RALNONO.LibraryMessage
             AppNotDeclareOtpType,
             Common__CodeExists,
             Common__DataLocked,
+            Core_RalnonoOtp_OtpDaHetHan,
+            Core_RalnonoOtp_VerifyYeuCauCapOtpThatBai,
             InValid,
             NotFoundAppCode,
             RALNONO_SYS_INVALID_INPUT,

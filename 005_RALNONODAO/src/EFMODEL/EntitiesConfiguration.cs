@@ -17,6 +17,7 @@ namespace RALNONO.EFMODEL.DataModels
             SetProviderFactory("System.Data.SQLite", SQLiteFactory.Instance);
             SetProviderFactory("System.Data.SQLite.EF6", SQLiteProviderFactory.Instance);
             SetProviderServices("System.Data.SQLite", (DbProviderServices)SQLiteProviderFactory.Instance.GetService(typeof(DbProviderServices)));
+            SetDatabaseInitializer<Entities>(null);
             SetDatabaseInitializer<RALNONO.DAO.Base.AppContext>(null);
         }
     }

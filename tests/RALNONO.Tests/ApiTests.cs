@@ -25,6 +25,11 @@ namespace RALNONO.Tests
     /// </summary>
     public class ApiTests
     {
+        /// <summary>
+        /// Under emulation the start and the first calls take many minutes.
+        /// </summary>
+        private static readonly TimeSpan patience = TimeSpan.FromMinutes(30);
+
         [X64Fact]
         public async Task TheStartedServiceAnswersAListRouteWithRowsAndAFailedCallWithItsMessages()
         {
@@ -35,7 +40,7 @@ namespace RALNONO.Tests
             StringBuilder output = new StringBuilder();
             TaskCompletionSource<bool> listening = new TaskCompletionSource<bool>(TaskCreationOptions.RunContinuationsAsynchronously);
             using (Process api = new Process { StartInfo = StartInfo(Path.Combine(folder, Path.GetFileName(program)), folder, port), EnableRaisingEvents = true })
-            using (HttpClient client = new HttpClient { BaseAddress = new Uri("http://127.0.0.1:" + port), Timeout = TimeSpan.FromMinutes(5) })
+            using (HttpClient client = new HttpClient { BaseAddress = new Uri("http://127.0.0.1:" + port), Timeout = patience })
             {
                 api.OutputDataReceived += (sender, e) =>
                 {
@@ -49,8 +54,7 @@ namespace RALNONO.Tests
                     api.Start();
                     api.BeginOutputReadLine();
                     api.BeginErrorReadLine();
-                    // Under emulation the start takes minutes.
-                    bool started = await Task.WhenAny(listening.Task, Task.Delay(TimeSpan.FromMinutes(10))) == listening.Task && listening.Task.Result;
+                    bool started = await Task.WhenAny(listening.Task, Task.Delay(patience)) == listening.Task && listening.Task.Result;
                     Assert.True(started, "RALNONO.API did not start: " + output);
 
                     Assert.True((await Post<bool>(client, "/api/RalnonoActivityLog/Create", new { GROUP_CODE = "KEPT", CREATOR = "api-test" })).Data);

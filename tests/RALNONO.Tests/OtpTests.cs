@@ -1,9 +1,11 @@
+using Inventec.Common.WebApiClient;
 using Inventec.Core;
 using RALNONO.EFMODEL.DataModels;
 using RALNONO.LibraryMessage;
 using RALNONO.MANAGER.Base;
 using RALNONO.MANAGER.Core.RalnonoOtp;
 using RALNONO.SDO;
+using SMS.SDO;
 using System;
 using System.Collections.Generic;
 using System.Configuration;
@@ -276,9 +278,9 @@ namespace RALNONO.Tests
                 }
                 process = Process.Start(start);
                 Stopwatch clock = Stopwatch.StartNew();
-                while (!Listening())
+                while (!Answers())
                 {
-                    if (process.HasExited || clock.Elapsed > TimeSpan.FromMinutes(2))
+                    if (process.HasExited || clock.Elapsed > TimeSpan.FromMinutes(5))
                     {
                         Dispose();
                         throw new InvalidOperationException("The SMS gateway did not start on " + smsUri);
@@ -300,17 +302,17 @@ namespace RALNONO.Tests
                 File.Delete(outbox);
             }
 
-            private static bool Listening()
+            /// <summary>
+            /// True once the gateway answers a send, through the client the jobs use (so its first,
+            /// slow call under emulation is made here); one without a mobile is refused, not written.
+            /// </summary>
+            private static bool Answers()
             {
                 try
                 {
-                    using (TcpClient client = new TcpClient())
-                    {
-                        client.Connect(IPAddress.Loopback, new Uri(smsUri).Port);
-                    }
-                    return true;
+                    return new ApiConsumer(smsUri, "RALNONO").Post<ApiResultObject<SmsMtSendResponseSDO>>("/api/SmsMt/Send", new CommonParam(), new SmsMtSendSDO()) != null;
                 }
-                catch (SocketException)
+                catch (Exception)
                 {
                     return false;
                 }

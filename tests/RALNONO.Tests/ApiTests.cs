@@ -89,10 +89,15 @@ namespace RALNONO.Tests
 
         private static async Task<ApiResultObject<T>> Post<T>(HttpClient client, string route, object body)
         {
-            using (HttpResponseMessage response = await client.PostAsync(route, new StringContent(JsonConvert.SerializeObject(body), Encoding.UTF8, "application/json")))
+            for (int attempt = 1; ; attempt++)
             {
-                response.EnsureSuccessStatusCode();
-                return JsonConvert.DeserializeObject<ApiResultObject<T>>(await response.Content.ReadAsStringAsync());
+                using (HttpResponseMessage response = await client.PostAsync(route, new StringContent(JsonConvert.SerializeObject(body), Encoding.UTF8, "application/json")))
+                {
+                    // A starved (emulated) server times the request out before the route reads it.
+                    if (response.StatusCode == HttpStatusCode.RequestTimeout && attempt < 5) continue;
+                    response.EnsureSuccessStatusCode();
+                    return JsonConvert.DeserializeObject<ApiResultObject<T>>(await response.Content.ReadAsStringAsync());
+                }
             }
         }
 

@@ -1,9 +1,11 @@
 using Inventec.Common.WebApiClient;
 using Inventec.Core;
 using RALNONO.EFMODEL.DataModels;
+using RALNONO.LibraryBug;
 using RALNONO.LibraryMessage;
 using RALNONO.MANAGER.Base;
 using RALNONO.MANAGER.Core.RalnonoOtp;
+using RALNONO.MANAGER.Core.RalnonoOtp.OtpRequiredOnly;
 using RALNONO.SDO;
 using SMS.SDO;
 using System;
@@ -155,6 +157,14 @@ namespace RALNONO.Tests
                 Assert.Empty(Otps(mobile));
                 Assert.Empty(gateway.Lines());
             }
+        }
+
+        [Fact]
+        public void TheOtpFactoryGivenNoDataAnswersNullWithItsBugCode()
+        {
+            CommonParam param = new CommonParam();
+            Assert.Null(RalnonoOtpOtpRequiredOnlyBehaviorFactory.MakeIRalnonoOtpOtpRequiredOnly(param, null));
+            Assert.Equal(new[] { Bug.Enum.ERROR_NOT_INIT_BEHAVIOR.ToString() }, param.BugCodes);
         }
 
         /// <summary>

@@ -243,7 +243,7 @@ namespace RALNONO.MANAGER.Core.RalnonoOtp.OtpRequired
             catch (Exception ex)
             {
                 Inventec.Common.Logging.LogSystem.Warn(ex);
-                result = "ab12";
+                throw;
             }
             return result;
         }

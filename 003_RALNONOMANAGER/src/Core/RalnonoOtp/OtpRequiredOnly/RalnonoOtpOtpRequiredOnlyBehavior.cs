@@ -30,7 +30,7 @@ namespace RALNONO.MANAGER.Core.RalnonoOtp.OtpRequiredOnly
             catch (NullReferenceException e)
             {
                 RALNONO.MANAGER.Base.BugUtil.SetBugCode(param, RALNONO.LibraryBug.Bug.Enum.ERROR_NOT_INIT_BEHAVIOR);
-                Inventec.Common.Logging.LogSystem.Error("Factory khong khoi tao duoc doi tuong." + data.GetType().ToString() +
+                Inventec.Common.Logging.LogSystem.Error("Factory khong khoi tao duoc doi tuong." + (data != null ? data.GetType().ToString() : "null") +
                     Inventec.Common.Logging.LogUtil.TraceData(Inventec.Common.Logging.LogUtil.GetMemberName(() => data), data), e);
                 result = null;
             }

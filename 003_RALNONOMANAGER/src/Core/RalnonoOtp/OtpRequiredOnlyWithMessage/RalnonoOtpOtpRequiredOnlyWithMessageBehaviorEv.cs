@@ -207,8 +207,8 @@ namespace RALNONO.MANAGER.Core.RalnonoOtp.OtpRequiredOnlyWithMessage
             catch (Exception ex)
             {
                 LogSystem.Warn(ex);
+                throw;
             }
-            return "ab12";
         }
 
         #endregion

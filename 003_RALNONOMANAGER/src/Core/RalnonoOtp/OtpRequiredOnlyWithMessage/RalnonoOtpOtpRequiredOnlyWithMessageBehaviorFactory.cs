@@ -21,7 +21,7 @@ namespace RALNONO.MANAGER.Core.RalnonoOtp.OtpRequiredOnlyWithMessage
             {
                 MANAGER.Base.BugUtil.SetBugCode(param, LibraryBug.Bug.Enum.SYSTEM_ERROR_3);
                 Inventec.Common.Logging.LogSystem.Error("Factory khong khoi tao duoc doi tuong."
-                    + data.GetType().ToString() 
+                    + (data != null ? data.GetType().ToString() : "null") 
                     + Inventec.Common.Logging.LogUtil.TraceData(Inventec.Common.Logging.LogUtil.GetMemberName(()=>data), data), ex);
                 result = null;
             }

@@ -1,12 +1,15 @@
 using RALNONO.EFMODEL.DataModels;
 using RALNONO.LibraryBug;
 using RALNONO.LibraryMessage;
+using RALNONO.MANAGER.ActivityProcessor;
 using RALNONO.MANAGER.Base;
 using RALNONO.MANAGER.Core.RalnonoActivityLog;
 using RALNONO.MANAGER.Core.RalnonoActivityLog.Get;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
 using Xunit;
 
 namespace RALNONO.Tests
@@ -89,6 +92,25 @@ namespace RALNONO.Tests
                 Assert.False(call(bo));
                 Assert.Equal(new[] { Bug.Enum.Common__DataNotFound.ToString() }, bo.param.BugCodes);
             }
+        }
+
+        [Fact]
+        public void TheLogCacheLosesNoLogPushedWhileAnotherThreadPops()
+        {
+            ActivityLogCache.Pop();
+            RALNONO_ACTIVITY_LOG log = new RALNONO_ACTIVITY_LOG();
+            List<RALNONO_ACTIVITY_LOG> popped = new List<RALNONO_ACTIVITY_LOG>();
+            Barrier start = new Barrier(2);
+            Task pushers = Task.WhenAll(Enumerable.Range(0, 2).Select(t => Task.Factory.StartNew(() =>
+            {
+                start.SignalAndWait();
+                for (int i = 0; i < 500000; i++) Assert.True(ActivityLogCache.Push(log));
+            }, TaskCreationOptions.LongRunning)));
+            while (!pushers.IsCompleted) popped.AddRange(ActivityLogCache.Pop());
+            pushers.Wait();
+            popped.AddRange(ActivityLogCache.Pop());
+
+            Assert.Equal(1000000, popped.Count);
         }
 
         private static int Count()

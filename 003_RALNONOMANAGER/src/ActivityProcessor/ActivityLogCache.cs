@@ -6,8 +6,8 @@ using System.Collections.Generic;
 namespace RALNONO.MANAGER.ActivityProcessor
 {
     /// <summary>
-    /// Process-wide buffer of activity logs shared through one static list. Push appends, and Pop
-    /// hands back everything and empties it.
+    /// Process-wide buffer of activity logs shared through one static list, locked on each use. Push
+    /// appends, and Pop hands back everything and empties it.
     /// </summary>
     class ActivityLogCache
     {
@@ -19,7 +19,10 @@ namespace RALNONO.MANAGER.ActivityProcessor
             try
             {
                 // A null log is stored as is, since List<T> accepts nulls.
-                activityLogs.Add(eventLog);
+                lock (activityLogs)
+                {
+                    activityLogs.Add(eventLog);
+                }
                 valid = true;
             }
             catch (Exception ex)
@@ -36,7 +39,10 @@ namespace RALNONO.MANAGER.ActivityProcessor
             try
             {
                 // A null list makes AddRange throw, so the method logs it and returns false.
-                activityLogs.AddRange(eventLogs);
+                lock (activityLogs)
+                {
+                    activityLogs.AddRange(eventLogs);
+                }
                 valid = true;
             }
             catch (Exception ex)
@@ -54,8 +60,11 @@ namespace RALNONO.MANAGER.ActivityProcessor
             {
                 // Copy before Clear so the caller keeps the logs after the shared list is emptied.
                 // An empty cache gives an empty list, never null.
-                tmps.AddRange(activityLogs);
-                activityLogs.Clear();
+                lock (activityLogs)
+                {
+                    tmps.AddRange(activityLogs);
+                    activityLogs.Clear();
+                }
             }
             catch (Exception ex)
             {

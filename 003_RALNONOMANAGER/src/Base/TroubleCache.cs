@@ -17,7 +17,10 @@ namespace RALNONO.MANAGER.Base
             bool valid = false;
             try
             {
-                troubles.Add(trouble);
+                lock (troubles)
+                {
+                    troubles.Add(trouble);
+                }
                 valid = true;
             }
             catch (Exception ex)
@@ -33,8 +36,11 @@ namespace RALNONO.MANAGER.Base
             try
             {
                 // An empty cache returns an empty list, never null.
-                tmps.AddRange(troubles);
-                troubles.Clear();
+                lock (troubles)
+                {
+                    tmps.AddRange(troubles);
+                    troubles.Clear();
+                }
             }
             catch (Exception ex)
             {

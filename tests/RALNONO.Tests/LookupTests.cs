@@ -3,6 +3,7 @@ using RALNONO.EFMODEL.DataModels;
 using RALNONO.MANAGER.Core.RalnonoApplication;
 using RALNONO.MANAGER.Core.RalnonoControl;
 using RALNONO.MANAGER.Core.RalnonoControl.Get;
+using RALNONO.MANAGER.Core.RalnonoModule.Get;
 using RALNONO.MANAGER.Core.RalnonoRole;
 using RALNONO.MANAGER.Core.RalnonoRole.Get;
 using RALNONO.MANAGER.Core.RalnonoRole.RoleBase.Get;
@@ -145,6 +146,17 @@ namespace RALNONO.Tests
             Assert.Equal(new[] { "CONTROL_NAME", "ASC" }, new[] { asked.OrderField, asked.OrderDirection });
             Assert.Equal(new[] { "MODIFY_TIME", "DESC" }, new[] { unknown.OrderField, unknown.OrderDirection });
             Assert.Equal(new[] { "MODIFY_TIME", "DESC" }, new[] { none.OrderField, none.OrderDirection });
+        }
+
+        [Fact]
+        public void AModuleTreeWithNoNodeKeepsTheTopModulesAndANodeItsChildren()
+        {
+            List<V_RALNONO_MODULE> modules = new List<V_RALNONO_MODULE> { new V_RALNONO_MODULE { ID = 1 }, new V_RALNONO_MODULE { ID = 2, PARENT_ID = 1 } };
+            Func<long?, IEnumerable<long>> tree = node => new RalnonoModuleViewFilterQuery { IsTree = true, Node = node }.Query()
+                .listVRalnonoModuleExpression.Aggregate((IEnumerable<V_RALNONO_MODULE>)modules, (rows, condition) => rows.Where(condition.Compile())).Select(o => o.ID).ToList();
+
+            Assert.Equal(new long[] { 1 }, tree(null));
+            Assert.Equal(new long[] { 2 }, tree(1));
         }
 
         [X64Fact]

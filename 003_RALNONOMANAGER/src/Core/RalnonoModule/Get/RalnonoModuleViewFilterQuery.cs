@@ -192,14 +192,13 @@ namespace RALNONO.MANAGER.Core.RalnonoModule.Get
                 }
 
                 // Tree mode picks the direct children of Node. A null Node matches only rows whose
-                // PARENT_ID is null. The first branch never touches Node.Value, so it is safe when
-                // Node is null.
+                // PARENT_ID is null. Neither branch reads Node.Value, so a null Node is safe.
                 if (this.IsTree.HasValue && this.IsTree.Value)
                 {
                     this.listExpression.Add(o =>
                         (!o.PARENT_ID.HasValue && !Node.HasValue)
                         ||
-                        (o.PARENT_ID.HasValue && o.PARENT_ID.Value == Node.Value)
+                        (o.PARENT_ID.HasValue && o.PARENT_ID == Node)
                     );
                 }
 

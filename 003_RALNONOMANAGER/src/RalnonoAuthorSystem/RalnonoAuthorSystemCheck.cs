@@ -57,8 +57,8 @@ namespace RALNONO.MANAGER.RalnonoAuthorSystem
             try
             {
                 // The getter also returns null when its own lookup fails, so a failed read is
-                // reported here as NOT_FOUND too.
-                RALNONO.EFMODEL.DataModels.RALNONO_AUTHOR_SYSTEM raw = new RalnonoAuthorSystemGet().GetById(id);
+                // reported here as NOT_FOUND too, beside the getter's HasException.
+                RALNONO.EFMODEL.DataModels.RALNONO_AUTHOR_SYSTEM raw = new RalnonoAuthorSystemGet(param).GetById(id);
                 if (raw == null)
                 {
                     RALNONO.MANAGER.Base.BugUtil.SetBugCode(param, RALNONO.LibraryBug.Bug.Enum.NOT_FOUND);
@@ -84,7 +84,7 @@ namespace RALNONO.MANAGER.RalnonoAuthorSystem
             bool valid = true;
             try
             {
-                data = new RalnonoAuthorSystemGet().GetById(id);
+                data = new RalnonoAuthorSystemGet(param).GetById(id);
                 if (data == null)
                 {
                     RALNONO.MANAGER.Base.BugUtil.SetBugCode(param, RALNONO.LibraryBug.Bug.Enum.NOT_FOUND);
@@ -111,7 +111,7 @@ namespace RALNONO.MANAGER.RalnonoAuthorSystem
                 {
                     RalnonoAuthorSystemFilterQuery filter = new RalnonoAuthorSystemFilterQuery();
                     filter.IDs = listId;
-                    var listData = new RalnonoAuthorSystemGet().Get(filter);
+                    var listData = new RalnonoAuthorSystemGet(param).Get(filter);
                     // Valid only when every requested id came back. One missing row fails the
                     // whole list.
                     if (listData == null || listId.Count != listData.Count)
@@ -140,7 +140,7 @@ namespace RALNONO.MANAGER.RalnonoAuthorSystem
                 {
                     RalnonoAuthorSystemFilterQuery filter = new RalnonoAuthorSystemFilterQuery();
                     filter.IDs = listId;
-                    var listData = new RalnonoAuthorSystemGet().Get(filter);
+                    var listData = new RalnonoAuthorSystemGet(param).Get(filter);
                     if (listData == null || listId.Count != listData.Count)
                     {
                         RALNONO.MANAGER.Base.BugUtil.SetBugCode(param, RALNONO.LibraryBug.Bug.Enum.NOT_FOUND);
@@ -219,7 +219,7 @@ namespace RALNONO.MANAGER.RalnonoAuthorSystem
                     filter.IDs = listId;
                     // Only rows that were found are checked. Ids with no row are ignored here, so
                     // pair this with VerifyIds when existence matters.
-                    List<RALNONO.EFMODEL.DataModels.RALNONO_AUTHOR_SYSTEM> listData = new RalnonoAuthorSystemGet().Get(filter);
+                    List<RALNONO.EFMODEL.DataModels.RALNONO_AUTHOR_SYSTEM> listData = new RalnonoAuthorSystemGet(param).Get(filter);
                     if (listData != null && listData.Count > 0)
                     {
                         // Stops at the first locked row. One locked record blocks the whole list,

@@ -69,7 +69,7 @@ namespace RALNONO.MANAGER.RalnonoAuthorSystem
                 valid = IsNotNullOrEmpty(listData);
                 RalnonoAuthorSystemCheck checker = new RalnonoAuthorSystemCheck(param);
                 List<RALNONO.EFMODEL.DataModels.RALNONO_AUTHOR_SYSTEM> listRaw = new List<RALNONO.EFMODEL.DataModels.RALNONO_AUTHOR_SYSTEM>();
-                List<long> listId = listData.Select(o => o.ID).ToList();
+                List<long> listId = valid ? listData.Select(o => o.ID).ToList() : null;
                 valid = valid && checker.VerifyIds(listId, listRaw);
                 valid = valid && checker.IsUnLock(listRaw);
                 if (valid)

@@ -32,7 +32,7 @@ namespace RALNONO.MANAGER.RalnonoAuthorSystem
                 valid = valid && IsGreaterThanZero(id);
                 if (valid)
                 {
-                    RALNONO.EFMODEL.DataModels.RALNONO_AUTHOR_SYSTEM raw = new RalnonoAuthorSystemGet().GetById(id);
+                    RALNONO.EFMODEL.DataModels.RALNONO_AUTHOR_SYSTEM raw = new RalnonoAuthorSystemGet(param).GetById(id);
                     if (raw != null)
                     {
                         raw.IS_ACTIVE = 0;
@@ -66,7 +66,7 @@ namespace RALNONO.MANAGER.RalnonoAuthorSystem
                 valid = valid && IsGreaterThanZero(id);
                 if (valid)
                 {
-                    RALNONO.EFMODEL.DataModels.RALNONO_AUTHOR_SYSTEM raw = new RalnonoAuthorSystemGet().GetById(id);
+                    RALNONO.EFMODEL.DataModels.RALNONO_AUTHOR_SYSTEM raw = new RalnonoAuthorSystemGet(param).GetById(id);
                     if (raw != null)
                     {
                         raw.IS_ACTIVE = 1;
@@ -100,7 +100,7 @@ namespace RALNONO.MANAGER.RalnonoAuthorSystem
             {
                 bool valid = true;
                 RALNONO.EFMODEL.DataModels.RALNONO_AUTHOR_SYSTEM raw = null;
-                valid = valid && new RalnonoAuthorSystemCheck().VerifyId(id, ref raw);
+                valid = valid && new RalnonoAuthorSystemCheck(param).VerifyId(id, ref raw);
                 if (valid && raw != null)
                 {
                     if (raw.IS_ACTIVE == 1)
@@ -114,9 +114,9 @@ namespace RALNONO.MANAGER.RalnonoAuthorSystem
                     result = DAOWorker.RalnonoAuthorSystemDAO.Update(raw);
                     if (result) resultData = raw;
                 }
-                else
+                else if (valid)
                 {
-                    // Any failure of VerifyId reports NOT_FOUND, not only a missing row.
+                    // VerifyId sets its own bug code or HasException on param when it fails.
                     RALNONO.MANAGER.Base.BugUtil.SetBugCode(param, RALNONO.LibraryBug.Bug.Enum.NOT_FOUND);
                 }
             }

@@ -116,7 +116,7 @@ namespace RALNONO.MANAGER.RalnonoAuthorSystem
                 }
                 else if (valid)
                 {
-                    // VerifyId sets its own bug code or HasException on param when it fails.
+                    // A failed VerifyId has already set its own bug code or HasException on param.
                     RALNONO.MANAGER.Base.BugUtil.SetBugCode(param, RALNONO.LibraryBug.Bug.Enum.NOT_FOUND);
                 }
             }

@@ -95,7 +95,7 @@ namespace RALNONO.Tests
         }
 
         [Fact]
-        public void TheLogCacheLosesNoLogPushedWhileAnotherThreadPops()
+        public async Task TheLogCacheLosesNoLogPushedWhileAnotherThreadPops()
         {
             ActivityLogCache.Pop();
             RALNONO_ACTIVITY_LOG log = new RALNONO_ACTIVITY_LOG();
@@ -107,7 +107,7 @@ namespace RALNONO.Tests
                 for (int i = 0; i < 500000; i++) Assert.True(ActivityLogCache.Push(log));
             }, TaskCreationOptions.LongRunning)));
             while (!pushers.IsCompleted) popped.AddRange(ActivityLogCache.Pop());
-            pushers.Wait();
+            await pushers;
             popped.AddRange(ActivityLogCache.Pop());
 
             Assert.Equal(1000000, popped.Count);

@@ -80,11 +80,11 @@ namespace RALNONO.DAO.RalnonoActivityType
                     }
                 }
             }
-            catch (System.Data.Entity.Validation.DbEntityValidationException ex1)
+            catch (System.Data.Entity.Validation.DbEntityValidationException ex)
             {
-                this.Logging(LogUtil.TraceDbException(ex1), Inventec.Core.EntityBase.LogType.Error);
+                this.Logging(LogUtil.TraceDbException(ex), Inventec.Core.EntityBase.LogType.Error);
                 this.Logging(LogUtil.TraceData(LogUtil.GetMemberName(() => listData), listData), Inventec.Core.EntityBase.LogType.Error);
-                LogSystem.Error(ex1);
+                LogSystem.Error(ex);
                 result = false;
             }
             catch (Exception ex)

@@ -29,9 +29,9 @@ namespace RALNONO.DAO.RalnonoApplication
                 valid = valid && IsNotNull(param);
                 if (valid)
                 {
-                    using (AppContext AppContext = new AppContext())
+                    using (AppContext context = new AppContext())
                     {
-                        var query = AppContext.RALNONO_APPLICATION.AsQueryable();
+                        var query = context.RALNONO_APPLICATION.AsQueryable();
                         // Each caller expression is ANDed onto the query in list order.
                         if (search.listRalnonoApplicationExpression != null && search.listRalnonoApplicationExpression.Count > 0)
                         {

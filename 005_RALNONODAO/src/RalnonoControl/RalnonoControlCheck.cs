@@ -37,7 +37,7 @@ namespace RALNONO.DAO.RalnonoControl
                 long count = 0;
                 using (AppContext ct = new AppContext())
                 {
-                    count = ct.RALNONO_CONTROL.AsQueryable().Where(p => p.CONTROL_CODE.Equals((code)) && p.ID != id && (!p.IS_DELETE.HasValue || p.IS_DELETE.Value != (short)1)).Count();
+                    count = ct.RALNONO_CONTROL.AsQueryable().Where(p => p.CONTROL_CODE.Equals(code) && p.ID != id && (!p.IS_DELETE.HasValue || p.IS_DELETE.Value != 1)).Count();
                 }
                 result = count > 0;
             }

@@ -85,11 +85,11 @@ namespace RALNONO.DAO.RalnonoControl
                     }
                 }
             }
-            catch (DbEntityValidationException exs)
+            catch (DbEntityValidationException ex)
             {
-                Logging(LogUtil.TraceDbException(exs), LogType.Error);
+                Logging(LogUtil.TraceDbException(ex), LogType.Error);
                 Logging(LogUtil.TraceData(LogUtil.GetMemberName(() => listData), listData), LogType.Error);
-                LogSystem.Error(exs);
+                LogSystem.Error(ex);
                 result = false;
             }
             catch (Exception ex)

@@ -18,9 +18,7 @@ namespace RALNONO.DAO.RalnonoControlRole
         /// </summary>
         public bool IsUnLock(long id)
         {
-            bool result = false;
-            result = this.bridgeDAO.IsUnLock(id);
-            return result;
+            return this.bridgeDAO.IsUnLock(id);
         }
     }
 }

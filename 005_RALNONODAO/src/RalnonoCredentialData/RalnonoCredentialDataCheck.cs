@@ -26,7 +26,7 @@ namespace RALNONO.DAO.RalnonoCredentialData
 
         public bool ExistsCode(string code, long? id)
         {
-            bool valid = false;
+            bool result = false;
             try
             {
                 // A null code becomes empty so the query compares against a value instead of null.
@@ -43,8 +43,8 @@ namespace RALNONO.DAO.RalnonoCredentialData
                     count = context.RALNONO_CREDENTIAL_DATA.AsQueryable().Where(p => p.DATA_KEY.Equals(code) && p.ID != id && p.IS_DELETE != 1).Count();
                 }
 
-                valid = (count > 0);
-                return valid;
+                result = (count > 0);
+                return result;
             }
             catch (Exception)
             {

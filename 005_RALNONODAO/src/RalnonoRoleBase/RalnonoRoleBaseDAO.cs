@@ -62,7 +62,6 @@ namespace RALNONO.DAO.RalnonoRoleBase
 
         public bool Create(RALNONO.EFMODEL.DataModels.RALNONO_ROLE_BASE data)
         {
-            Exception exception = null;
             bool result = false;
 
             // Logging the input is kept in its own try so a tracing failure never stops the write
@@ -73,8 +72,7 @@ namespace RALNONO.DAO.RalnonoRoleBase
             }
             catch (Exception ex)
             {
-                exception = ex;
-                LogSystem.Error(exception);
+                LogSystem.Error(ex);
             }
             try
             {
@@ -84,8 +82,7 @@ namespace RALNONO.DAO.RalnonoRoleBase
             }
             catch (Exception ex)
             {
-                exception = ex;
-                LogSystem.Error(exception);
+                LogSystem.Error(ex);
                 result = false;
             }
             // Input and result are written out only on failure; a successful call logs nothing
@@ -102,7 +99,6 @@ namespace RALNONO.DAO.RalnonoRoleBase
         /// </summary>
         public bool CreateList(List<RALNONO.EFMODEL.DataModels.RALNONO_ROLE_BASE> listData)
         {
-            Exception exception = null;
             bool result = false;
 
             try
@@ -111,8 +107,7 @@ namespace RALNONO.DAO.RalnonoRoleBase
             }
             catch (Exception ex)
             {
-                exception = ex;
-                LogSystem.Error(exception);
+                LogSystem.Error(ex);
             }
             try
             {
@@ -120,8 +115,7 @@ namespace RALNONO.DAO.RalnonoRoleBase
             }
             catch (Exception ex)
             {
-                exception = ex;
-                LogSystem.Error(exception);
+                LogSystem.Error(ex);
                 result = false;
             }
             if (!result)
@@ -135,7 +129,6 @@ namespace RALNONO.DAO.RalnonoRoleBase
         /// </summary>
         public bool Update(RALNONO.EFMODEL.DataModels.RALNONO_ROLE_BASE data)
         {
-            Exception exception = null;
             bool result = false;
 
             try
@@ -144,8 +137,7 @@ namespace RALNONO.DAO.RalnonoRoleBase
             }
             catch (Exception ex)
             {
-                exception = ex;
-                LogSystem.Error(exception);
+                LogSystem.Error(ex);
             }
             try
             {
@@ -153,8 +145,7 @@ namespace RALNONO.DAO.RalnonoRoleBase
             }
             catch (Exception ex)
             {
-                exception = ex;
-                LogSystem.Error(exception);
+                LogSystem.Error(ex);
                 result = false;
             }
             if (!result)
@@ -168,7 +159,6 @@ namespace RALNONO.DAO.RalnonoRoleBase
         /// </summary>
         public bool UpdateList(List<RALNONO.EFMODEL.DataModels.RALNONO_ROLE_BASE> listData)
         {
-            Exception exception = null;
             bool result = false;
 
             try
@@ -177,8 +167,7 @@ namespace RALNONO.DAO.RalnonoRoleBase
             }
             catch (Exception ex)
             {
-                exception = ex;
-                LogSystem.Error(exception);
+                LogSystem.Error(ex);
             }
             try
             {
@@ -186,8 +175,7 @@ namespace RALNONO.DAO.RalnonoRoleBase
             }
             catch (Exception ex)
             {
-                exception = ex;
-                LogSystem.Error(exception);
+                LogSystem.Error(ex);
                 result = false;
             }
             if (!result)
@@ -202,7 +190,6 @@ namespace RALNONO.DAO.RalnonoRoleBase
         /// </summary>
         public bool Delete(RALNONO.EFMODEL.DataModels.RALNONO_ROLE_BASE data)
         {
-            Exception exception = null;
             bool result = false;
 
             try
@@ -211,8 +198,7 @@ namespace RALNONO.DAO.RalnonoRoleBase
             }
             catch (Exception ex)
             {
-                exception = ex;
-                LogSystem.Error(exception);
+                LogSystem.Error(ex);
             }
             try
             {
@@ -220,8 +206,7 @@ namespace RALNONO.DAO.RalnonoRoleBase
             }
             catch (Exception ex)
             {
-                exception = ex;
-                LogSystem.Error(exception);
+                LogSystem.Error(ex);
                 result = false;
             }
             if (!result)
@@ -235,7 +220,6 @@ namespace RALNONO.DAO.RalnonoRoleBase
         /// </summary>
         public bool DeleteList(List<RALNONO.EFMODEL.DataModels.RALNONO_ROLE_BASE> listData)
         {
-            Exception exception = null;
             bool result = false;
 
             try
@@ -244,8 +228,7 @@ namespace RALNONO.DAO.RalnonoRoleBase
             }
             catch (Exception ex)
             {
-                exception = ex;
-                LogSystem.Error(exception);
+                LogSystem.Error(ex);
             }
             try
             {
@@ -253,8 +236,7 @@ namespace RALNONO.DAO.RalnonoRoleBase
             }
             catch (Exception ex)
             {
-                exception = ex;
-                LogSystem.Error(exception);
+                LogSystem.Error(ex);
                 result = false;
             }
             if (!result)
@@ -268,7 +250,6 @@ namespace RALNONO.DAO.RalnonoRoleBase
         /// </summary>
         public bool Truncate(RALNONO.EFMODEL.DataModels.RALNONO_ROLE_BASE data)
         {
-            Exception exception = null;
             bool result = false;
 
             try
@@ -277,8 +258,7 @@ namespace RALNONO.DAO.RalnonoRoleBase
             }
             catch (Exception ex)
             {
-                exception = ex;
-                LogSystem.Error(exception);
+                LogSystem.Error(ex);
             }
             try
             {
@@ -286,8 +266,7 @@ namespace RALNONO.DAO.RalnonoRoleBase
             }
             catch (Exception ex)
             {
-                exception = ex;
-                LogSystem.Error(exception);
+                LogSystem.Error(ex);
                 result = false;
             }
             if (!result)
@@ -301,7 +280,6 @@ namespace RALNONO.DAO.RalnonoRoleBase
         /// </summary>
         public bool TruncateList(List<RALNONO.EFMODEL.DataModels.RALNONO_ROLE_BASE> listData)
         {
-            Exception exception = null;
             bool result = false;
 
             try
@@ -310,8 +288,7 @@ namespace RALNONO.DAO.RalnonoRoleBase
             }
             catch (Exception ex)
             {
-                exception = ex;
-                LogSystem.Error(exception);
+                LogSystem.Error(ex);
             }
             try
             {
@@ -319,8 +296,7 @@ namespace RALNONO.DAO.RalnonoRoleBase
             }
             catch (Exception ex)
             {
-                exception = ex;
-                LogSystem.Error(exception);
+                LogSystem.Error(ex);
                 result = false;
             }
             if (!result)
@@ -398,15 +374,13 @@ namespace RALNONO.DAO.RalnonoRoleBase
         /// </summary>
         public bool IsUnLock(long id)
         {
-            Exception exception = null;
             try
             {
                 base.Input = LogUtil.TraceData(LogUtil.GetMemberName(() => id), id);
             }
             catch (Exception ex)
             {
-                exception = ex;
-                LogSystem.Error(exception);
+                LogSystem.Error(ex);
             }
             // Starts as true, but it is never returned as a fallback: any exception from the check
             // worker is rethrown below, so callers only ever see the worker's own answer.
@@ -417,8 +391,7 @@ namespace RALNONO.DAO.RalnonoRoleBase
             }
             catch (Exception ex)
             {
-                exception = ex;
-                LogSystem.Error(exception);
+                LogSystem.Error(ex);
                 base.LogInOut();
                 // Rethrown rather than mapped to false, so a failed lock check can never be read
                 // as "locked" or "unlocked"; callers must handle the exception.

@@ -25,7 +25,7 @@ namespace RALNONO.DAO.RalnonoRoleBase
         {
             // Short-circuits: a null entity or an ID of zero or less returns false without calling
             // the bridge.
-            return ((this.IsNotNull((object)data) && this.IsGreaterThanZero(data.ID)) && this.bridgeDAO.Delete(data.ID));
+            return this.IsNotNull(data) && this.IsGreaterThanZero(data.ID) && this.bridgeDAO.Delete(data.ID);
         }
 
 

@@ -23,9 +23,9 @@ namespace RALNONO.DAO.RalnonoToken
             {
                 if (IsNotNull(param))
                 {
-                    using (AppContext _lisAppContext = new AppContext())
+                    using (AppContext context = new AppContext())
                     {
-                        IQueryable<RALNONO_TOKEN> raw = from r in _lisAppContext.RALNONO_TOKEN select r;
+                        IQueryable<RALNONO_TOKEN> raw = from r in context.RALNONO_TOKEN select r;
                         if (search.listRalnonoTokenExpression != null && search.listRalnonoTokenExpression.Count > 0)
                         {
                             foreach (var item in search.listRalnonoTokenExpression)
@@ -95,9 +95,9 @@ namespace RALNONO.DAO.RalnonoToken
             {
                 if (IsGreaterThanZero(id))
                 {
-                    using (AppContext _lisAppContext = new AppContext())
+                    using (AppContext context = new AppContext())
                     {
-                        IQueryable<RALNONO_TOKEN> raw = from r in _lisAppContext.RALNONO_TOKEN where r.ID == id select r;
+                        IQueryable<RALNONO_TOKEN> raw = from r in context.RALNONO_TOKEN where r.ID == id select r;
 
                         if (search.listRalnonoTokenExpression != null && search.listRalnonoTokenExpression.Count > 0)
                         {
@@ -134,9 +134,9 @@ namespace RALNONO.DAO.RalnonoToken
             {
                 if (IsNotNullOrEmpty(code))
                 {
-                    using (AppContext _lisAppContext = new AppContext())
+                    using (AppContext context = new AppContext())
                     {
-                        var raw = from p in _lisAppContext.RALNONO_TOKEN where p.TOKEN_CODE == code select p;
+                        var raw = from p in context.RALNONO_TOKEN where p.TOKEN_CODE == code select p;
                         if (search.listRalnonoTokenExpression != null && search.listRalnonoTokenExpression.Count > 0)
                         {
                             foreach (var item in search.listRalnonoTokenExpression)

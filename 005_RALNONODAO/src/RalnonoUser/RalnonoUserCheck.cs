@@ -35,10 +35,10 @@ namespace RALNONO.DAO.RalnonoUser
                 // -1 stands for no id, so no row is excluded.
                 id = id.HasValue ? id.Value : -1;
                 long count = 0;
-                using (AppContext _lisAppContext = new AppContext())
+                using (AppContext context = new AppContext())
                 {
                     // A null IS_DELETE counts as not deleted.
-                    count = (from p in _lisAppContext.RALNONO_USER where p.LOGINNAME.Equals(code) && p.ID != id && (p.IS_DELETE ?? 0) != 1 select p).Count();
+                    count = (from p in context.RALNONO_USER where p.LOGINNAME.Equals(code) && p.ID != id && (p.IS_DELETE ?? 0) != 1 select p).Count();
                 }
                 result = count > 0;
             }

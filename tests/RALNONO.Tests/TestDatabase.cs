@@ -6,7 +6,7 @@ using System.IO;
 namespace RALNONO.Tests
 {
     /// <summary>
-    /// Makes one file database for the test run from 005_RALNONODAO/schema.sql and writes the
+    /// Makes one file database for the test run from RALNONO.DAO/schema.sql and writes the
     /// connection string "Entities" for it into the config file this process reads. EF keeps the
     /// connection strings it first reads, so a test calls this before anything touches the DAO.
     /// </summary>
@@ -43,10 +43,10 @@ namespace RALNONO.Tests
         {
             for (DirectoryInfo folder = new DirectoryInfo(AppContext.BaseDirectory); folder != null; folder = folder.Parent)
             {
-                string schema = Path.Combine(folder.FullName, "005_RALNONODAO", "schema.sql");
+                string schema = Path.Combine(folder.FullName, "RALNONO.DAO", "schema.sql");
                 if (File.Exists(schema)) return schema;
             }
-            throw new FileNotFoundException("005_RALNONODAO/schema.sql is not above " + AppContext.BaseDirectory);
+            throw new FileNotFoundException("RALNONO.DAO/schema.sql is not above " + AppContext.BaseDirectory);
         }
     }
 }

@@ -45,9 +45,7 @@ namespace RALNONO.MANAGER.RalnonoToken
 
                 if (this.IS_ACTIVE.HasValue)
                 {
-                    // Both sides are cast to int? so the field and the filter value compare as one
-                    // type inside the query.
-                    search.listRalnonoTokenExpression.Add(o=> (int?)o.IS_ACTIVE == (int?)this.IS_ACTIVE.Value);
+                    search.listRalnonoTokenExpression.Add(o=> o.IS_ACTIVE == this.IS_ACTIVE.Value);
                 }
 
                 if (this.CREATE_TIME_FROM.HasValue)

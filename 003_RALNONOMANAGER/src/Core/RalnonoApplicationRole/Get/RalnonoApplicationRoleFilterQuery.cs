@@ -55,8 +55,8 @@ namespace RALNONO.MANAGER.Core.RalnonoApplicationRole.Get
                 if (this.CREATE_TIME_FROM.HasValue == true)
                 {
                     // Both time bounds are inclusive, so FROM = TO matches that exact value only.
-                    Expression<Func<RALNONO_APPLICATION_ROLE, bool>> funcCreateTimeForm = o => o.CREATE_TIME.Value >= this.CREATE_TIME_FROM.Value;
-                    this.listExpression.Add(funcCreateTimeForm);
+                    Expression<Func<RALNONO_APPLICATION_ROLE, bool>> funcCreateTimeFrom = o => o.CREATE_TIME.Value >= this.CREATE_TIME_FROM.Value;
+                    this.listExpression.Add(funcCreateTimeFrom);
                 }
 
                 if (this.CREATE_TIME_TO.HasValue == true)
@@ -69,8 +69,8 @@ namespace RALNONO.MANAGER.Core.RalnonoApplicationRole.Get
                 #region MODIFY_TIME
                 if (this.MODIFY_TIME_FROM.HasValue == true)
                 {
-                    Expression<Func<RALNONO_APPLICATION_ROLE, bool>> funcModifyTimeForm = o => o.MODIFY_TIME.Value >= this.MODIFY_TIME_FROM.Value;
-                    this.listExpression.Add(funcModifyTimeForm);
+                    Expression<Func<RALNONO_APPLICATION_ROLE, bool>> funcModifyTimeFrom = o => o.MODIFY_TIME.Value >= this.MODIFY_TIME_FROM.Value;
+                    this.listExpression.Add(funcModifyTimeFrom);
                 }
 
                 if (this.MODIFY_TIME_TO.HasValue == true)

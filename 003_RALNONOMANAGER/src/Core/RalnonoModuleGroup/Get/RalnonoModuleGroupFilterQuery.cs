@@ -34,7 +34,7 @@ namespace RALNONO.MANAGER.Core.RalnonoModuleGroup.Get
 			if(this.ID != null)
 				this.listExpression.Add(o => o.ID == this.ID.Value);
 			if(this.IS_ACTIVE != null)
-				this.listExpression.Add(o => o.IS_ACTIVE == (Int16?)this.IS_ACTIVE.Value);
+				this.listExpression.Add(o => o.IS_ACTIVE == this.IS_ACTIVE.Value);
 			if(this.CREATE_TIME_FROM != null)
 				this.listExpression.Add(o => o.CREATE_TIME.Value >= this.CREATE_TIME_FROM.Value);
 			if(this.CREATE_TIME_FROM__GREATER != null)

@@ -31,7 +31,7 @@ namespace RALNONO.MANAGER.Core.RalnonoModuleRole.Get
                 if (this.ID.HasValue)
                     listExpression.Add(o => o.ID == this.ID.Value);
                 if (this.IS_ACTIVE.HasValue)
-                    listExpression.Add(o => o.IS_ACTIVE == (int)this.IS_ACTIVE.Value);
+                    listExpression.Add(o => o.IS_ACTIVE == this.IS_ACTIVE.Value);
                 if (this.CREATE_TIME_FROM.HasValue)
                     listExpression.Add(o => o.CREATE_TIME.Value >= this.CREATE_TIME_FROM.Value);
                 if (this.CREATE_TIME_FROM__GREATER.HasValue)

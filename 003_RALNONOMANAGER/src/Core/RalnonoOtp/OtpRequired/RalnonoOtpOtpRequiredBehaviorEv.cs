@@ -39,7 +39,6 @@ namespace RALNONO.MANAGER.Core.RalnonoOtp.OtpRequired
                 if (this.Valid() == true)
                 {
                     string mobile = entity.Mobile;
-                    string loginName = entity.LoginName;
                     RALNONO_USER ralnonoUser = !String.IsNullOrEmpty(entity.LoginName) ? new RalnonoUserBO().Get<RALNONO_USER>(entity.LoginName.ToLower()) : null;
 
                     if (ralnonoUser == null)
@@ -188,8 +187,8 @@ namespace RALNONO.MANAGER.Core.RalnonoOtp.OtpRequired
                     sendData.ContentParams.Add(new SmsContentParamSDO { Key = "APPLICATION_NAME", Value = this.application != null ? application.APPLICATION_NAME : "" });
 
                     CommonParam commonParamCreate = new CommonParam();
-                    var result2 = ApiConsumerStore.SmsConsumer.Post<Inventec.Core.ApiResultObject<SmsMtSendResponseSDO>>("/api/SmsMt/Send", commonParamCreate, sendData);
-                    result = result2 != null && result2.Data != null && result2.Data.ResponseCode == "00";
+                    var apiResult = ApiConsumerStore.SmsConsumer.Post<Inventec.Core.ApiResultObject<SmsMtSendResponseSDO>>("/api/SmsMt/Send", commonParamCreate, sendData);
+                    result = apiResult != null && apiResult.Data != null && apiResult.Data.ResponseCode == "00";
 
                     if (!result)
                     {
@@ -197,7 +196,7 @@ namespace RALNONO.MANAGER.Core.RalnonoOtp.OtpRequired
                         BugUtil.SetBugCode(this.param, Bug.Enum.A007);
                         this.param.Messages.Add(String.Format(MessageUtil.GetMessage(Message.Enum.SmsSendFail), mobile));
 
-                        Inventec.Common.Logging.LogSystem.Warn("Tao ma doi mat khau va cap nhat vao bang ralnono_user thanh cong, tuy nhien khong gui duoc tin nhan sms thong tin ma doi mat khau den nguoi dung . " + LogUtil.TraceData(LogUtil.GetMemberName(() => entity), entity) + "____" + LogUtil.TraceData(LogUtil.GetMemberName(() => result2), result2) + "____" + LogUtil.TraceData(LogUtil.GetMemberName(() => commonParamCreate), commonParamCreate));
+                        Inventec.Common.Logging.LogSystem.Warn("Tao ma doi mat khau va cap nhat vao bang ralnono_user thanh cong, tuy nhien khong gui duoc tin nhan sms thong tin ma doi mat khau den nguoi dung . " + LogUtil.TraceData(LogUtil.GetMemberName(() => entity), entity) + "____" + LogUtil.TraceData(LogUtil.GetMemberName(() => apiResult), apiResult) + "____" + LogUtil.TraceData(LogUtil.GetMemberName(() => commonParamCreate), commonParamCreate));
                     }
                 }
             }

@@ -133,15 +133,15 @@ namespace RALNONO.MANAGER.Core.RalnonoOtp.OtpRequiredOnly
                         throw new Exception("Khong tim thay ung dung. " + Inventec.Common.Logging.LogUtil.TraceData(Inventec.Common.Logging.LogUtil.GetMemberName(() => entity.ApplicationCode), entity.ApplicationCode));
                     }
 
-                    RALNONO.MANAGER.Core.RalnonoAppOtpType.Get.RalnonoAppOtpTypeFilterQuery filter1 = new RALNONO.MANAGER.Core.RalnonoAppOtpType.Get.RalnonoAppOtpTypeFilterQuery();
-                    filter1.APPLICSTION_ID = application.ID;
-                    filter1.OTP_TYPE_ID = RALNONO.LibraryConfig.DbConfig.RALNONO_RS.RALNONO_OTP_TYPE.ID__SMS;
+                    RALNONO.MANAGER.Core.RalnonoAppOtpType.Get.RalnonoAppOtpTypeFilterQuery appOtpTypeFilter = new RALNONO.MANAGER.Core.RalnonoAppOtpType.Get.RalnonoAppOtpTypeFilterQuery();
+                    appOtpTypeFilter.APPLICSTION_ID = application.ID;
+                    appOtpTypeFilter.OTP_TYPE_ID = RALNONO.LibraryConfig.DbConfig.RALNONO_RS.RALNONO_OTP_TYPE.ID__SMS;
                     // Sorted newest MODIFY_TIME first, so First() takes the most recently changed
                     // active SMS setup.
-                    filter1.ORDER_DIRECTION = "DESC";
-                    filter1.ORDER_FIELD = "MODIFY_TIME";
-                    filter1.IS_ACTIVE = RALNONO.LibraryConfig.CommonConstantConfig.IS_ACTIVE__TRUE;
-                    var appOtpTypes = new RALNONO.MANAGER.Core.RalnonoAppOtpType.RalnonoAppOtpTypeBO().Get<List<RALNONO.EFMODEL.DataModels.RALNONO_APP_OTP_TYPE>>(filter1);
+                    appOtpTypeFilter.ORDER_DIRECTION = "DESC";
+                    appOtpTypeFilter.ORDER_FIELD = "MODIFY_TIME";
+                    appOtpTypeFilter.IS_ACTIVE = RALNONO.LibraryConfig.CommonConstantConfig.IS_ACTIVE__TRUE;
+                    var appOtpTypes = new RALNONO.MANAGER.Core.RalnonoAppOtpType.RalnonoAppOtpTypeBO().Get<List<RALNONO.EFMODEL.DataModels.RALNONO_APP_OTP_TYPE>>(appOtpTypeFilter);
                     if (appOtpTypes == null || appOtpTypes.Count == 0)
                     {
                         RALNONO.MANAGER.Base.MessageUtil.SetMessage(base.param, RALNONO.LibraryMessage.Message.Enum.UNG_DUNG_CHUA_DUOC_THIET_LAP_THONG_BAO);

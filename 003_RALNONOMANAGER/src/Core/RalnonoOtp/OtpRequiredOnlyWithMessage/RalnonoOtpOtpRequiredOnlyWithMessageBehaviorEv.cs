@@ -69,8 +69,7 @@ namespace RALNONO.MANAGER.Core.RalnonoOtp.OtpRequiredOnlyWithMessage
 
         private bool Valid()
         {
-            bool result = false;
-            result = this.entity != null && !string.IsNullOrEmpty(this.entity.Mobile); 
+            bool result = this.entity != null && !string.IsNullOrEmpty(this.entity.Mobile); 
             if (!result)
             {
                 MANAGER.Base.BugUtil.SetBugCode(this.param, LibraryBug.Bug.Enum.SYSTEM_ERROR_4);

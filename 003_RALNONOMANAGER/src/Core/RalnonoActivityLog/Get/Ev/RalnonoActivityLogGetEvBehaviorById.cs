@@ -10,10 +10,10 @@ namespace RALNONO.MANAGER.Core.RalnonoActivityLog.Get.Ev
     {
         private long id;
 
-        internal RalnonoActivityLogGetEvBehaviorById(CommonParam param, long filter)
+        internal RalnonoActivityLogGetEvBehaviorById(CommonParam param, long id)
             : base(param)
         {
-            this.id = filter;
+            this.id = id;
         }
 
         RALNONO_ACTIVITY_LOG IRalnonoActivityLogGetEv.Run()

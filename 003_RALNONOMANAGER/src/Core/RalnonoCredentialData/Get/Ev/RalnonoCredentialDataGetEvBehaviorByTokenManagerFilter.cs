@@ -25,9 +25,7 @@ namespace RALNONO.MANAGER.Core.RalnonoCredentialData.Get.Ev
                 filter.IS_ACTIVE = entity.IS_ACTIVE;
                 // SingleOrDefault returns null when nothing matches but throws when two or more
                 // rows match, so the four fields must pick out at most one entry.
-                var result = DAOWorker.RalnonoCredentialDataDAO.Get(filter.Query(), param).SingleOrDefault();
-
-                return result;
+                return DAOWorker.RalnonoCredentialDataDAO.Get(filter.Query(), param).SingleOrDefault();
 
             }
             catch (Exception ex)

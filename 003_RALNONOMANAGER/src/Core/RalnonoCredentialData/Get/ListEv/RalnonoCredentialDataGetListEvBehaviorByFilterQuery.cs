@@ -19,8 +19,7 @@ namespace RALNONO.MANAGER.Core.RalnonoCredentialData.Get.ListEv
             try
             {
                 // The list comes straight from the DAO with no extra filtering or ordering.
-                var result = DAOWorker.RalnonoCredentialDataDAO.Get(filterQuery.Query(), param);
-                return result;
+                return DAOWorker.RalnonoCredentialDataDAO.Get(filterQuery.Query(), param);
             }
             catch (Exception ex)
             {

@@ -27,8 +27,7 @@ namespace RALNONO.MANAGER.Core.RalnonoRoleUser.Get.ListForTree
                 RalnonoRoleFilterQuery roleFilter = new RalnonoRoleFilterQuery();
                 roleFilter.KEY_WORD = this.filterQuery.KEY_WORD;
 
-                List<RALNONO_ROLE> listRole = new List<RALNONO_ROLE>();
-                listRole = DAOWorker.RalnonoRoleDAO.Get(roleFilter.Query(), param);
+                List<RALNONO_ROLE> listRole = DAOWorker.RalnonoRoleDAO.Get(roleFilter.Query(), param);
 
                 // A null or empty role list leaves the result empty, and the view lookup below
                 // then has nothing to fill.

@@ -4,6 +4,7 @@ using System.Linq;
 using Inventec.Backend.MANAGER;
 using Inventec.Common.Logging;
 using RALNONO.MANAGER.Base;
+using RALNONO.LibraryConfig;
 
 namespace RALNONO.MANAGER.RalnonoAuthorSystem
 {
@@ -173,7 +174,7 @@ namespace RALNONO.MANAGER.RalnonoAuthorSystem
             bool result = true;
             try
             {
-                if (!(data.IS_ACTIVE == 1))
+                if (!(data.IS_ACTIVE == StandardConstant.IS_ACTIVE))
                 {
                     result = false;
                     RALNONO.MANAGER.Base.MessageUtil.SetMessage(param, RALNONO.LibraryMessage.Message.Enum.TuLocKhongChoPhepThaoTac);
@@ -226,7 +227,7 @@ namespace RALNONO.MANAGER.RalnonoAuthorSystem
                         // and the message is set once.
                         foreach (RALNONO.EFMODEL.DataModels.RALNONO_AUTHOR_SYSTEM data in listData)
                         {
-                            if (!(data.IS_ACTIVE == 1))
+                            if (!(data.IS_ACTIVE == StandardConstant.IS_ACTIVE))
                             {
                                 result = false;
                                 break;
@@ -262,7 +263,7 @@ namespace RALNONO.MANAGER.RalnonoAuthorSystem
                 {
                     foreach (RALNONO.EFMODEL.DataModels.RALNONO_AUTHOR_SYSTEM data in listData)
                     {
-                        if (!(data.IS_ACTIVE == 1))
+                        if (!(data.IS_ACTIVE == StandardConstant.IS_ACTIVE))
                         {
                             result = false;
                             break;

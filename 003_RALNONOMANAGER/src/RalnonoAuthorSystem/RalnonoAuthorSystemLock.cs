@@ -2,6 +2,7 @@ using System;
 using Inventec.Backend.MANAGER;
 using Inventec.Common.Logging;
 using RALNONO.MANAGER.Base;
+using RALNONO.LibraryConfig;
 
 namespace RALNONO.MANAGER.RalnonoAuthorSystem
 {
@@ -35,7 +36,7 @@ namespace RALNONO.MANAGER.RalnonoAuthorSystem
                     RALNONO.EFMODEL.DataModels.RALNONO_AUTHOR_SYSTEM raw = new RalnonoAuthorSystemGet(param).GetById(id);
                     if (raw != null)
                     {
-                        raw.IS_ACTIVE = 0;
+                        raw.IS_ACTIVE = StandardConstant.IS_INACTIVE;
                         result = DAOWorker.RalnonoAuthorSystemDAO.Update(raw);
                         // resultData gets the updated row only when the update succeeds and
                         // becomes null when it fails. When the id is not found, resultData keeps
@@ -69,7 +70,7 @@ namespace RALNONO.MANAGER.RalnonoAuthorSystem
                     RALNONO.EFMODEL.DataModels.RALNONO_AUTHOR_SYSTEM raw = new RalnonoAuthorSystemGet(param).GetById(id);
                     if (raw != null)
                     {
-                        raw.IS_ACTIVE = 1;
+                        raw.IS_ACTIVE = StandardConstant.IS_ACTIVE;
                         result = DAOWorker.RalnonoAuthorSystemDAO.Update(raw);
                         resultData = result ? raw : null;
                     }
@@ -103,13 +104,13 @@ namespace RALNONO.MANAGER.RalnonoAuthorSystem
                 valid = valid && new RalnonoAuthorSystemCheck(param).VerifyId(id, ref raw);
                 if (valid && raw != null)
                 {
-                    if (raw.IS_ACTIVE == 1)
+                    if (raw.IS_ACTIVE == StandardConstant.IS_ACTIVE)
                     {
-                        raw.IS_ACTIVE = 0;
+                        raw.IS_ACTIVE = StandardConstant.IS_INACTIVE;
                     }
                     else
                     {
-                        raw.IS_ACTIVE = 1;
+                        raw.IS_ACTIVE = StandardConstant.IS_ACTIVE;
                     }
                     result = DAOWorker.RalnonoAuthorSystemDAO.Update(raw);
                     if (result) resultData = raw;

@@ -1,4 +1,5 @@
 using System;
+using RALNONO.LibraryConfig;
 
 namespace RALNONO.MANAGER.Core.Check
 {
@@ -38,7 +39,7 @@ namespace RALNONO.MANAGER.Core.Check
             }
             else
             {
-                if (raw.IS_ACTIVE != 1)
+                if (raw.IS_ACTIVE != StandardConstant.IS_ACTIVE)
                 {
                     result = false;
                     RALNONO.MANAGER.Base.MessageUtil.SetMessage(param, LibraryMessage.Message.Enum.Common__DataLocked);

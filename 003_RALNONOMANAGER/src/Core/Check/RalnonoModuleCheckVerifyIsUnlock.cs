@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using RALNONO.LibraryConfig;
 
 namespace RALNONO.MANAGER.Core.Check
 {
@@ -142,7 +143,7 @@ namespace RALNONO.MANAGER.Core.Check
             {
                 // Any IS_ACTIVE value other than exactly 1 counts as locked, including 0 and any
                 // other number.
-                if (raw.IS_ACTIVE != 1)
+                if (raw.IS_ACTIVE != StandardConstant.IS_ACTIVE)
                 {
                     result = false;
                     RALNONO.MANAGER.Base.MessageUtil.SetMessage(param, LibraryMessage.Message.Enum.Common__DataLocked);

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using RALNONO.LibraryConfig;
 
 namespace RALNONO.MANAGER.Core.Check
 {
@@ -141,7 +142,7 @@ namespace RALNONO.MANAGER.Core.Check
             else
             {
                 // Only exactly 1 counts as unlocked; every other value is reported as DataLocked.
-                if (raw.IS_ACTIVE != 1)
+                if (raw.IS_ACTIVE != StandardConstant.IS_ACTIVE)
                 {
                     result = false;
                     RALNONO.MANAGER.Base.MessageUtil.SetMessage(param, LibraryMessage.Message.Enum.Common__DataLocked);

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using RALNONO.LibraryConfig;
 
 namespace RALNONO.MANAGER.Core.Check
 {
@@ -138,7 +139,7 @@ namespace RALNONO.MANAGER.Core.Check
             else
             {
                 // IS_ACTIVE must equal 1 exactly; any other value is treated as locked.
-                if (raw.IS_ACTIVE != 1)
+                if (raw.IS_ACTIVE != StandardConstant.IS_ACTIVE)
                 {
                     result = false;
                     RALNONO.MANAGER.Base.MessageUtil.SetMessage(param, LibraryMessage.Message.Enum.Common__DataLocked);

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using RALNONO.LibraryConfig;
 
 namespace RALNONO.MANAGER.Core.Check
 {
@@ -140,7 +141,7 @@ namespace RALNONO.MANAGER.Core.Check
             else
             {
                 // Only the value 1 counts as active; every other value sets DataLocked.
-                if (raw.IS_ACTIVE != 1)
+                if (raw.IS_ACTIVE != StandardConstant.IS_ACTIVE)
                 {
                     result = false;
                     RALNONO.MANAGER.Base.MessageUtil.SetMessage(param, LibraryMessage.Message.Enum.Common__DataLocked);

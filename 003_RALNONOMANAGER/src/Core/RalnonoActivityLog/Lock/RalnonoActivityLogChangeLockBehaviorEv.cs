@@ -2,6 +2,7 @@ using System;
 using Inventec.Core;
 using Inventec.Common.Logging;
 using RALNONO.MANAGER.Base;
+using RALNONO.LibraryConfig;
 
 namespace RALNONO.MANAGER.Core.RalnonoActivityLog.Lock
 {
@@ -26,13 +27,13 @@ namespace RALNONO.MANAGER.Core.RalnonoActivityLog.Lock
                 EFMODEL.DataModels.RALNONO_ACTIVITY_LOG raw = null;
                 if (RALNONO.MANAGER.Core.Check.RalnonoActivityLogCheckVerifyId.Verify(this.param, this.entity.ID, ref raw))
                 {
-                    if (raw.IS_ACTIVE == 1)
+                    if (raw.IS_ACTIVE == StandardConstant.IS_ACTIVE)
                     {
-                        raw.IS_ACTIVE = 0;
+                        raw.IS_ACTIVE = StandardConstant.IS_INACTIVE;
                     }
                     else
                     {
-                        raw.IS_ACTIVE = 1;
+                        raw.IS_ACTIVE = StandardConstant.IS_ACTIVE;
                     }
                     result = DAOWorker.RalnonoActivityLogDAO.Update(raw);
                 }

@@ -61,7 +61,7 @@ namespace RALNONO.MANAGER.Core.RalnonoOtp.OtpRequired
                         RALNONO_OTP ralnonoOtp = new RALNONO_OTP();
                         ralnonoOtp.OTP_CODE = GenerateActivateCode();
                         ralnonoOtp.EXPIRE_TIME = Inventec.Common.DateTime.Convert.SystemDateTimeToTimeNumber(DateTime.Now.AddMinutes(acmplus));
-                        ralnonoOtp.OTP_TYPE_ID = 2;
+                        ralnonoOtp.OTP_TYPE_ID = StandardConstant.OTP_TYPE_CHANGEPASS;
                         ralnonoOtp.LOGINAME = ralnonoUser.LOGINNAME;
                         ralnonoOtp.USERNAME = ralnonoUser.USERNAME;
                         ralnonoOtp.EMAIL = ralnonoUser.EMAIL;
@@ -117,10 +117,10 @@ namespace RALNONO.MANAGER.Core.RalnonoOtp.OtpRequired
 
                 RALNONO.MANAGER.Core.RalnonoAppOtpType.Get.RalnonoAppOtpTypeFilterQuery appOtpTypeFilter = new RALNONO.MANAGER.Core.RalnonoAppOtpType.Get.RalnonoAppOtpTypeFilterQuery();
                 appOtpTypeFilter.APPLICSTION_ID = this.application.ID;
-                appOtpTypeFilter.OTP_TYPE_ID = 2;
+                appOtpTypeFilter.OTP_TYPE_ID = StandardConstant.OTP_TYPE_CHANGEPASS;
                 appOtpTypeFilter.ORDER_DIRECTION = "DESC";
                 appOtpTypeFilter.ORDER_FIELD = "MODIFY_TIME";
-                appOtpTypeFilter.IS_ACTIVE = (short)1;
+                appOtpTypeFilter.IS_ACTIVE = CommonConstantConfig.IS_ACTIVE__TRUE;
                 var appOtpTypes = new RALNONO.MANAGER.Core.RalnonoAppOtpType.RalnonoAppOtpTypeBO().Get<List<RALNONO_APP_OTP_TYPE>>(appOtpTypeFilter);
                 if (appOtpTypes == null || appOtpTypes.Count == 0)
                 {
@@ -133,8 +133,8 @@ namespace RALNONO.MANAGER.Core.RalnonoOtp.OtpRequired
             }
 
             RALNONO.MANAGER.Core.RalnonoOtpType.Get.RalnonoOtpTypeFilterQuery otpTypeFilter = new RALNONO.MANAGER.Core.RalnonoOtpType.Get.RalnonoOtpTypeFilterQuery();
-            otpTypeFilter.IS_ACTIVE = (short)1;
-            otpTypeFilter.ID = 2;
+            otpTypeFilter.IS_ACTIVE = CommonConstantConfig.IS_ACTIVE__TRUE;
+            otpTypeFilter.ID = StandardConstant.OTP_TYPE_CHANGEPASS;
             var otpTypes = new RALNONO.MANAGER.Core.RalnonoOtpType.RalnonoOtpTypeBO().Get<List<RALNONO_OTP_TYPE>>(otpTypeFilter);
             if (otpTypes == null || otpTypes.Count == 0)
             {

@@ -12,6 +12,7 @@ using System;
 using System.Collections.Generic;
 using System.Configuration;
 using System.Linq;
+using RALNONO.LibraryConfig;
 
 namespace RALNONO.MANAGER.Core.RalnonoOtp.OtpRequiredOnlyWithMessage
 {
@@ -44,7 +45,7 @@ namespace RALNONO.MANAGER.Core.RalnonoOtp.OtpRequiredOnlyWithMessage
                     RALNONO_OTP data = new RALNONO_OTP();
                     data.OTP_CODE = GenerateActivateCode();
                     data.EXPIRE_TIME = Inventec.Common.DateTime.Convert.SystemDateTimeToTimeNumber(DateTime.Now.AddMinutes(timeout));
-                    data.OTP_TYPE_ID = 3;
+                    data.OTP_TYPE_ID = DbConfig.RALNONO_RS.RALNONO_OTP_TYPE.ID__SMS;
                     data.LOGINAME = mobile;
                     if (SendActivateCode(mobile, data) && DAOWorker.RalnonoOtpDAO.Create(data))//cap nhat thong tin ma xac thuc vao bang ralnono_otp
                     {
@@ -87,10 +88,10 @@ namespace RALNONO.MANAGER.Core.RalnonoOtp.OtpRequiredOnlyWithMessage
                 }
                 RalnonoAppOtpTypeFilterQuery appOtpTypeFilter = new RalnonoAppOtpTypeFilterQuery();
                 appOtpTypeFilter.APPLICSTION_ID = this.application.ID;
-                appOtpTypeFilter.OTP_TYPE_ID = 3;
+                appOtpTypeFilter.OTP_TYPE_ID = DbConfig.RALNONO_RS.RALNONO_OTP_TYPE.ID__SMS;
                 appOtpTypeFilter.ORDER_DIRECTION = "DESC";
                 appOtpTypeFilter.ORDER_FIELD = "MODIFY_TIME";
-                appOtpTypeFilter.IS_ACTIVE = (short)1;
+                appOtpTypeFilter.IS_ACTIVE = CommonConstantConfig.IS_ACTIVE__TRUE;
 
                 var appOtpTypes = new RalnonoAppOtpTypeBO().Get<List<RALNONO_APP_OTP_TYPE>>(appOtpTypeFilter);
                 if (appOtpTypes == null || appOtpTypes.Count == 0)
@@ -102,7 +103,7 @@ namespace RALNONO.MANAGER.Core.RalnonoOtp.OtpRequiredOnlyWithMessage
                 this.currentAppOtpType = appOtpTypes.First();
             }
 
-            var otpTypes = new RalnonoOtpTypeBO().Get<List<RALNONO_OTP_TYPE>>(new RALNONO.MANAGER.Core.RalnonoOtpType.Get.RalnonoOtpTypeFilterQuery() { IS_ACTIVE = 1, ID = 3 });
+            var otpTypes = new RalnonoOtpTypeBO().Get<List<RALNONO_OTP_TYPE>>(new RALNONO.MANAGER.Core.RalnonoOtpType.Get.RalnonoOtpTypeFilterQuery() { IS_ACTIVE = CommonConstantConfig.IS_ACTIVE__TRUE, ID = DbConfig.RALNONO_RS.RALNONO_OTP_TYPE.ID__SMS });
             if (otpTypes == null || otpTypes.Count == 0)
             {
                 result = false;

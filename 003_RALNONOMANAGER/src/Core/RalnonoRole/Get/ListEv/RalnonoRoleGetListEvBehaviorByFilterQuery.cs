@@ -36,10 +36,10 @@ namespace RALNONO.MANAGER.Core.RalnonoRole.Get.ListEv
                     }
                     else
                     {
-                        // A null result from the application-role lookup sets ID to -1, which no
-                        // existing role is expected to match, so the final query yields no roles
-                        // instead of every role.
-                        filterQuery.ID = -1;
+                        // A null result from the application-role lookup sets ID to NEGATIVE_ID,
+                        // which no existing role is expected to match, so the final query yields no
+                        // roles instead of every role.
+                        filterQuery.ID = RALNONO.Filter.FilterBase.NEGATIVE_ID;
                     }
                 }
 
